@@ -1,0 +1,9 @@
+namespace NorroRio.Communication
+{
+    public enum CommunicateType
+    {
+        Serial,
+        USB,
+        Ethernet,
+    }
+}

@@ -1,0 +1,10 @@
+namespace NorroRio.ProjectARC.DB6Series
+{
+    public enum AlarmReleaseMode
+    {
+        /// <summary>No use</summary>
+        Non = 0,
+        /// <summary>Reset</summary>
+        Reset,
+    }
+}

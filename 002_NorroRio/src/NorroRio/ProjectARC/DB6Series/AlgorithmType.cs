@@ -1,0 +1,8 @@
+namespace NorroRio.ProjectARC.DB6Series
+{
+    public enum AlgorithmType
+    {
+        POSITION = 0,
+        VELOCITY,
+    }
+}
