@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using NorroRio.ProjectARC.DB6Series.Properties;
-using NorroRio.ProjectARC.CommunicationLibrary;
 
 namespace NorroRio.ProjectARC.DB6Series
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Text;
-using NorroRio.ProjectARC.CommunicationLibrary;
 using NorroRio.ProjectARC.DB6Series.Properties;
 
 namespace NorroRio.ProjectARC.DB6Series

@@ -3,9 +3,6 @@
 using System;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Configure.Interface;
-using NorroRio.ProjectARC.Configure.Resolve;
-using NorroRio.ProjectARC.DB6Series.Interface;
 using NorroRio.Extensions;
 using NorroRio.Communication;
 using NorroRio.ProjectARC.Extentions;

@@ -5,7 +5,6 @@ using NorroRio.Extensions;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.DB6Series.Properties;
-using NorroRio.ProjectARC.Enums;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Recorder;
 

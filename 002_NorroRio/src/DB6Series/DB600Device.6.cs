@@ -1,11 +1,8 @@
-using NorroRio.ComponentOne.Controls;
-using NorroRio.Controls;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Controls;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Recorder.RecorderItem;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,10 +1,8 @@
-using NorroRio.ProjectARC.Communication;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Controls.ThreeStateTreeView;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Recorder.RecordDatas;
 using System;
 
 namespace NorroRio.ProjectARC.DB6Series

@@ -1,23 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using NorroRio.GardeTo;
 using NorroRio.Communication;
 using NorroRio.Extensions;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Enumerations;
-using NorroRio.ProjectARC.Exceptions;
 using NorroRio.ProjectARC.Extentions;
-using NorroRio.ProjectARC.GpModels;
-using NorroRio.ProjectARC.Properties;
-using NorroRio.ProjectARC.Recorder.CsvRecord;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Userconsole;
-using NorroRio.ProjectARC.DB6Series.GpModels;
 using NorroRio.ProjectARC.DB6Series.Properties;
-using NorroRio.ProjectARC.DB6Series.Recorder;
-using NorroRio.ProjectARC.DB6Series.Userconsole;
 
 
 namespace NorroRio.ProjectARC.DB6Series

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using NorroRio.ProjectARC.Common;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.Extensions;
 using NorroRio.ProjectARC.Recorder;

@@ -9,12 +9,8 @@ namespace NorroRio.ProjectARC.DB6Series
 
 	using NorroRio.Extensions;
 	using NorroRio.Communication;
-	using NorroRio.ProjectARC.Common;
-	using NorroRio.ProjectARC.CSDatabase;
-	using NorroRio.ProjectARC.INIFile;
 	using NorroRio.ProjectARC.Configure;
 	using NorroRio.ProjectARC.Configure.ConfigDataSet;
-	using NorroRio.ProjectARC.CSC1;
 	using NorroRio.ProjectARC.Recorder;
 
 	using NorroRio.ProjectARC.DB6Series.Properties;

@@ -1,16 +1,6 @@
-using NorroRio.ProjectARC.DB6Series.Data;
 using System.ComponentModel;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Common.Communication.ProtocolHandler;
-using NorroRio.ProjectARC.DB6Series.ReportBrowser;
-using NorroRio.ProjectARC.DB6Series.Communication;
-using NorroRio.ProjectARC.Recorder.Data;
 
-using C1.Win.C1FlexGrid;
-using NorroRio.ProjectARC.Communication.JalvalorDataService;
-using NorroRio.ProjectARC.Communication.JalvalorDataObject.Hardware;
-using NorroRio.ProjectARC.Communication;
-using NorroRio.ProjectARC.Communication.JalvalorDataObject;
 
 
 namespace NorroRio.ProjectARC.DB6Series

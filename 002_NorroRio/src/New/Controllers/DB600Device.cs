@@ -2,16 +2,10 @@ using System;
 using System.Text;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
-using ComponentOne = NorroRio.ComponentOne.Controls;
 using NorroRio.ProjectARC.DB6Series.Properties;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Configure.Editors;
-using NorroRio.ProjectARC.Configure.Models;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Recorder.PrintDataSet;
-using Collectables = NorroRio.Library.Collectables;
-using Extentions = NorroRio.Library.Extentions;
 
 namespace NorroRio.ProjectARC.DB6Series
 {

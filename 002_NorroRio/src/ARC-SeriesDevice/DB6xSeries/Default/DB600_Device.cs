@@ -7,15 +7,12 @@ namespace NorroRio.ProjectARC.DB6Series
     using System.Windows.Forms;
 
     using NorroRio.Extensions;
-    using NorroRio.FileSystem;
     using NorroRio.Communication;
     using NorroRio.ProjectARC;
     using NorroRio.ProjectARC.Extentions;
-    using NorroRio.ProjectARC.TableEditors;
     using NorroRio.ProjectARC.Configure;
     using NorroRio.ProjectARC.Configure.ConfigDataSet;
     using NorroRio.ProjectARC.Recorder;
-    using NorroRio.Linq;
     using NorroRio.ProjectARC.DB6Series.Properties;
 
     /// <summary>

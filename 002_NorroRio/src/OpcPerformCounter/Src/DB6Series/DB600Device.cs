@@ -12,7 +12,6 @@ namespace NorroRio.ProjectARC.DB6Series
     using NorroRio.ProjectARC.Recorder;
     using NorroRio.ProjectARC.Controls;
     using NorroRio.ProjectARC.Controls.ThreeStateTreeView;
-    using NorroRio.ProjectARC.Communication;
     using NorroRio.ProjectARC.Configure.ConfigDataSet;
 
     /// <summary>

@@ -6,7 +6,6 @@ using NorroRio.Communication;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Device;
 using NorroRio.ProjectARC.Recorder;
 using NorroRio.ProjectARC.Controls.ProgramGraph;
 using NorroRio.ProjectARC.DB6Series;

@@ -1,11 +1,8 @@
 using NorroRio.Communication;
-using NorroRio.ProjectARC.Communication;
-using NorroRio.ProjectARC.Component;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.DB6Series.Properties;
 using NorroRio.ProjectARC.Extentions;
-using NorroRio.ProjectARC.Model;
 using NorroRio.ProjectARC.Recorder;
 using NorroRio.Extensions;
 using System;

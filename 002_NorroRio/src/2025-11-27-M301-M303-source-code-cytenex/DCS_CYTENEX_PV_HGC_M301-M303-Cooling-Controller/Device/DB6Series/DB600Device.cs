@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Recorder;
-using CSLibrary.Dependency;
 
 namespace NorroRio.ProjectARC.DB6Series
 {

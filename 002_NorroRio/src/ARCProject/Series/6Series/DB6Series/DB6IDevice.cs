@@ -1,22 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CSLibrary;
-using NorroRio.ProjectARC.Common;
-using NorroRio.ProjectARC.Common.StringResource;
-using NorroRio.ProjectARC.Common.UI;
-using NorroRio.ProjectARC.Communication;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Continuous;
-using NorroRio.ProjectARC.Database;
-using NorroRio.ProjectARC.Drawing.Layout;
-using NorroRio.ProjectARC.FormView;
-using NorroRio.ProjectARC.Log;
-using NorroRio.ProjectARC.Log.LogInfo;
-using NorroRio.ProjectARC.Log.LogManagement;
 using NorroRio.ProjectARC.Recorder;
 using NorroRio.ProjectARC.Recorder.Recording;
-using NorroRio.ProjectARC.Series;
 
 
 namespace NorroRio.ProjectARC.DB6Series

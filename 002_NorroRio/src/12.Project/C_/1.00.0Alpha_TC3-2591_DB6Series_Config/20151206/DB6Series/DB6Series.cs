@@ -1,10 +1,8 @@
 namespace NorroRio.ProjectARC.DB6Series {
     using NorroRio.Communication;
-    using NorroRio.ProjectARC.Model;
     using NorroRio.Extensions;
     using NorroRio.ProjectARC.Extentions;
     using NorroRio.ProjectARC.Configure;
-    using NorroRio.ProjectARC.Configure.ConfigDataBinder;
     using NorroRio.ProjectARC.Configure.ConfigDataSet;
     using NorroRio.ProjectARC.Recorder;
     using System;

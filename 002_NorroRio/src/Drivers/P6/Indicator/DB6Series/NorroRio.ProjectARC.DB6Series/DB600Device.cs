@@ -3,7 +3,6 @@ using NorroRio.Extensions;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Controls.ProgramGraph;
-using NorroRio.ProjectARC.DB6Series.Editors;
 using NorroRio.ProjectARC.DB6Series.Properties;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Recorder;
