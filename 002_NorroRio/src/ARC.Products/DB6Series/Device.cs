@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using NorroRio.ProjectARC.Configure;
+using ConfigDataSet = NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.Extensions;
 using NorroRio.ProjectARC.Recorder;
 

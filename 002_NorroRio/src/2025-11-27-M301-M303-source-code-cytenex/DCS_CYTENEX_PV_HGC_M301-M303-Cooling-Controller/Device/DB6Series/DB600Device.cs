@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using NorroRio.ProjectARC.Configure;
+using ConfigDataSet = NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Recorder;
 
 namespace NorroRio.ProjectARC.DB6Series
