@@ -21,7 +21,6 @@ namespace NorroRio.ProjectARC.DB6Series
     public partial class DB600Device : IConfigure, IRecorder, IDevice
     {
         private ConfigDataCell<RangeKind> _rangeCell;
-        private ConfigDataCell<RunningMode> _runningModeCell;
         private ConfigDataCell<ControlForm> _controlFormCell;
 
         private ConfigDataProgramTable _pattern1GenTable;
@@ -32,14 +31,12 @@ namespace NorroRio.ProjectARC.DB6Series
         private ConfigDataProgramTable _pattern3Table;
         private ConfigDataProgramTable _pattern4GenTable;
         private ConfigDataProgramTable _pattern4Table;
-        private ConfigDataTable _executeParameterTable;
         private ConfigDataTable _runnningParameterTable;
         private ConfigDataTable _groupParameterTable;
         private ConfigDataTable _eventParameterTable;
         private ConfigDataTable _remoteParameterTable;
 
         private AdjustmentOutputType _adjustment2;
-        private ProgramType _programType;
         private CommInterfaceType _commInterfaceType;
         private RemoteInputType _remoteInputType;
         private TransmissionOutputType _transmissionOutputType;
@@ -135,7 +132,6 @@ namespace NorroRio.ProjectARC.DB6Series
             get { return "DB600"; }
         }
 
-        public string DisplayName { get; set; }
 
         public DeviceType DeviceType
         {

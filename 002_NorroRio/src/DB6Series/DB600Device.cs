@@ -9,15 +9,9 @@ namespace NorroRio.ProjectARC.DB6Series
 {
     public partial class DB600Device : IConfigure, IRecorder, IDevice
     {
-        private ModelSizeType _modelSize = ModelSizeType.None;
-        private ControlAlgorithmType _algorithm = ControlAlgorithmType.None;
-        private AdjustmentOutputType _adjustment1 = AdjustmentOutputType.None;
-        private AdjustmentOutputType _adjustment2 = AdjustmentOutputType.None;
-        private ProgramType _programType = ProgramType.None;
-        private CommInterfaceType _commInterfaceType = CommInterfaceType.None;
-        private RemoteInputType _remoteInputType = RemoteInputType.None;
-        private TransmissionOutputType _transmissionOutputType = TransmissionOutputType.None;
-        private EventOutputType _eventout = EventOutputType.None;
+        private ModelSizeType _modelSize;
+        private AdjustmentOutputType _adjustment1 = AdjustmentOutputType.Non;
+        private EventOutputType _eventout = EventOutputType.Non;
 
         /// <summary>
         /// 表示名を取得・設定します。

@@ -56,12 +56,6 @@ namespace NorroRio.ProjectARC.DB6Series {
 		/// <summary>DB600 標準の操作タイプ</summary>
 		ProgramType _programType;
 
-		/// <summary>モバイルモニター用アナログ値の読み書きの制御命令群</summary>
-		readonly DeviceFunction[] AnalogReadWriteFunction = {
-			DeviceFunction.StoreCoilValue,
-			DeviceFunction.StoreRegisterValue,
-			DeviceFunction.DirectAccessMemory
-		};
 
 		/// <summary>SV設定テーブルを取得する</summary>
 		/// <returns>SV設定テーブル</returns>

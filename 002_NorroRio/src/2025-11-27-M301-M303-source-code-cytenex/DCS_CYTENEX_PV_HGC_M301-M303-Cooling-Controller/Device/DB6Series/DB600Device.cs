@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using NorroRio.ProjectARC.Configure;
-using ConfigDataSet = NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Recorder;
 
 namespace NorroRio.ProjectARC.DB6Series
@@ -10,40 +9,28 @@ namespace NorroRio.ProjectARC.DB6Series
     public partial class DB600Device : IConfigure, IRecorder, IDevice
     {
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi4MaxCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi4MinCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi5MaxCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi5MinCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi6MaxCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi6MinCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi7MaxCell;
 
 
-        private ConfigDataSet.ConfigDataCell<decimal> _outputLimi7MinCell;
 
 
-        private ConfigDataSet.ConfigDataCell<EventType> _event1Cell;
 
 
-        private ConfigDataSet.ConfigDataCell<EventType> _event2Cell;
 
 
-        private ConfigDataSet.ConfigDataCell<EventType> _event3Cell;
 
 
-        private ConfigDataSet.ConfigDataCell<EventType> _event4Cell;
 
 
         private Decimal DecodePid3DerivativeTime(Byte[] data)

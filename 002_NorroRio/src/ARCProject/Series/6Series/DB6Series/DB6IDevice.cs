@@ -24,13 +24,10 @@ namespace NorroRio.ProjectARC.DB6Series
 
         #region フィールド
 
-        private ConfigDataCell<RangeKind> _rangeCell = null;                       // 入力レンジの位置情報
-        private ConfigDataCell<short> _svPointCell = null;                         // SV小数点位置の位置情報
         private ConfigDataCell<decimal> _rangeUpperLimitCell = null;               // レンジ上限値の位置情報
         private ConfigDataCell<decimal> _rangeLowerLimitCell = null;               // レンジ下限値の位置情報
         private ConfigDataCell<decimal> _svUpperLimitCell = null;                  // SV上限値の位置情報
         private ConfigDataCell<decimal> _svLowerLimitCell = null;                  // SV下限値の位置情報
-        private ConfigDataCell<RunningMode> _runningModeCell = null;               // 運転モードの位置情報
         private ConfigDataCell<decimal> _outputLimitLowCell = null;                // 操作出力下限値
         private ConfigDataCell<decimal> _outputLimitHighCell = null;               // 操作出力上限値
         private ConfigDataCell<OutputDisplayMode> _autoManualCell = null;          // AUTO MAN 出力表示切り替えの位置情報
@@ -55,7 +52,6 @@ namespace NorroRio.ProjectARC.DB6Series
         private ConfigDataCell<decimal> _outputLimi7MinCell;                       // アラーム出力４下限設定値
         private ConfigDataCell<decimal> _outputLimi8MaxCell;                       // アラーム出力１振幅設定値
         private ConfigDataCell<decimal> _outputLimi8MinCell;                       // アラーム出力２振幅設定値
-        private ConfigDataCell<DriveType> _driveTypeCell;                          // アクチュエータ駆動方式
         private ConfigDataCell<decimal> _feedBackZeroCell;                         // フィードバック入力設定(ZERO)
         private ConfigDataCell<decimal> _feedBackSpanCell;                         // フィードバック入力設定(SPAN)
         private ConfigDataCell<EventType> _event1Cell;                             // イベントスイッチ1入力(共通)
@@ -70,51 +66,12 @@ namespace NorroRio.ProjectARC.DB6Series
         private ConfigDataCell<short> _pattern2StepCountCell;                      // パターン2のステップ数
         private ConfigDataCell<short> _pattern3StepCountCell;                      // パターン3のステップ数
         private ConfigDataCell<short> _pattern4StepCountCell;                      // パターン4のステップ数
-        private ConfigDataCell<ControlForm> _controlFormCell;                      // 制御形態
-        private ConfigDataCell<FunctionMode> _functionCell;                        // 最小操作時間/ファンクション
-        private ConfigDataProgramTable _pattern1GenTable = null;                   // パターン1シート(総括表)
-        private ConfigDataProgramTable _pattern1Table = null;                      // パターン1シート
-        private ConfigDataProgramTable _pattern2GenTable = null;                   // パターン2シート(総括表)
-        private ConfigDataProgramTable _pattern2Table = null;                      // パターン2シート
-        private ConfigDataProgramTable _pattern3GenTable = null;                   // パターン3シート(総括表)
-        private ConfigDataProgramTable _pattern3Table = null;                      // パターン3シート
-        private ConfigDataProgramTable _pattern4GenTable = null;                   // パターン4シート(総括表)
-        private ConfigDataProgramTable _pattern4Table = null;                      // パターン4シート
-        private ConfigDataTable _executeParameterTable = null;                     // 実行時シート
-        private ConfigDataTable _runnningParameterTable = null;                    // 運転時シート
-        private ConfigDataTable _groupParameterTable = null;                       // グループシート
-        private ConfigDataTable _eventParameterTable = null;                       // イベントシート
-        private ConfigDataTable _remoteParameterTable = null;                      // リモートシート
         private List<ConfigDataCell<ExternalSignalType>> _externalSignalList = null; // 外部信号入力設定
-        private ModelSizeType _modelSize = ModelSizeType.None;                                   // コントローラサイズ
-        private ControlAlgorithmType _algorithm = ControlAlgorithmType.None;                     // 制御アルゴリズム
-        private AdjustmentOutputType _adjustment1 = AdjustmentOutputType.None;                   // 補正出力１
-        private AdjustmentOutputType _adjustment2 = AdjustmentOutputType.None;                   // 補正出力２
-        private ProgramType _programType = ProgramType.None;                                     // プログラムタイプ
-        private CommInterfaceType _commInterfaceType = CommInterfaceType.None;                   // 通信インターフェースタイプ
-        private RemoteInputType _remoteInputType = RemoteInputType.None;                         // リモート入力タイプ
-        private TransmissionOutputType _transmissionOutputType = TransmissionOutputType.None;    // 伝送出力タイプ
-        private EventOutputType _eventout = EventOutputType.None;                                // イベント出力
         private int _currentTableTop = 0;                                                        // 設定値を表示する開始行位置
         private int _leftBase = 0;                                                               // 描画基準左位置
         private int _verticalLineBase = 0;                                                       // 垂直線の基準位置
         private int _printColumnCount = 0;                                                       // 列のカウント
-        private NorroRio.ProjectARC.Configure.ConfigDataSet.ConfigDataSet _dataSet = null;    // データセット明細
 
-        protected readonly ParameterInfo SvDecimalPlaceParam;                                    // SV小数点位置パラメータ
-        protected readonly ParameterInfo PvDecimalPlaceParam;                                    // PV小数点位置パラメータ
-        protected readonly ParameterInfo PvStatusParam;                                          // PVステータスパラメータ
-        public readonly ParameterInfo SvParam;                                                   // SVパラメータ
-        public readonly ParameterInfo PvParam;                                                   // PVパラメータ
-        public readonly ParameterInfo MvParam;                                                   // MVパラメータ
-        protected readonly AlarmParameterInfo Alarm1Param;                                       // アラーム1パラメータ
-        protected readonly AlarmParameterInfo Alarm2Param;                                       // アラーム2パラメータ
-        protected readonly AlarmParameterInfo Alarm3Param;                                       // アラーム3パラメータ
-        protected readonly AlarmParameterInfo Alarm4Param;                                       // アラーム4パラメータ
-        protected readonly AlarmStatusParameterInfo Alarm1StatusParam;                           // アラーム1ステータスパラメータ
-        protected readonly AlarmStatusParameterInfo Alarm2StatusParam;                           // アラーム2ステータスパラメータ
-        protected readonly AlarmStatusParameterInfo Alarm3StatusParam;                           // アラーム3ステータスパラメータ
-        protected readonly AlarmStatusParameterInfo Alarm4StatusParam;                           // アラーム4ステータスパラメータ
 
         #endregion
     }
