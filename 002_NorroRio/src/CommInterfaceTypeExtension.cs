@@ -56,7 +56,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 case CommInterfaceType.Serial422_Input5:
                     return Resources.CommInterfaceType_RS422A_DI5;
                 case CommInterfaceType.Serial485_Input5:
-                    if ( ModelSizeType._96x96 == size )
+                    if ( ModelSizeType.Size_3 == size )
                     {
                         return Resources.CommInterfaceType_RS485_DI1;
                     }

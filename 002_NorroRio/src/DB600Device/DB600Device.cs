@@ -94,12 +94,12 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private readonly DeviceFunction[] AnalogReadWriteFunction = new[]
         {
-            DeviceFunction.ReadHoldingRegister, DeviceFunction.WriteHoldingRegister,
-            DeviceFunction.WriteMultiHoldingRegister
+            DeviceFunction.AnalogConfigRead, DeviceFunction.AnalogConfigWrite,
+            DeviceFunction.MultiAnalogWrite
         };
 
 
-        private readonly DeviceFunction[] AnalogReadFunction = new[] { DeviceFunction.ReadHoldingRegister };
+        private readonly DeviceFunction[] AnalogReadFunction = new[] { DeviceFunction.AnalogConfigRead };
 
 		public DB600Device(string modelCode) 
 		{
@@ -330,14 +330,14 @@ namespace NorroRio.ProjectARC.DB6Series
             tmpNode.Item = this.GetOutputParameterTable();
             rootNode.Nodes.Add(tmpNode);
 
-            if (this._adjustment2 != AdjustmentOutputType.None)
+            if (this._adjustment2 != AdjustmentOutputType.Non)
             {
                 tmpNode = new ThreeTreeNode(Resources.DB600Device_TreeNode_SecondOutputParameter);
                 tmpNode.Item = this.GetOutputParameterSecondTable();
                 rootNode.Nodes.Add(tmpNode);
             }
 
-            if (this._commInterfaceType != CommInterfaceType.None && this._commInterfaceType != CommInterfaceType.DI15
+            if (this._commInterfaceType != CommInterfaceType.Non && this._commInterfaceType != CommInterfaceType.DI15
                 && this._commInterfaceType != CommInterfaceType.EV59
                 )
             {
@@ -346,7 +346,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 rootNode.Nodes.Add(tmpNode);
             }
 
-            if (this._transmissionOutputType != TransmissionOutputType.None &&
+            if (this._transmissionOutputType != TransmissionOutputType.Non &&
                 this._transmissionOutputType != TransmissionOutputType.Output2)
             {
                 tmpNode = new ThreeTreeNode(Resources.DB600Device_TreeNode_TransmissionParameter);

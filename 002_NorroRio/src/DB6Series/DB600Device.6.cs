@@ -296,7 +296,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var list = new List<Tuple<PatternType, string>>();
             foreach (PatternType t in Enum.GetValues(typeof(PatternType)))
             {
-                if (t == PatternType.PTR_ALL || t == PatternType.None)
+                if (t == PatternType.PTR_ALL || t == PatternType.NON)
                     continue;
                 list.Add(Tuple.Create(t, t.GetDisplayName()));
             }
@@ -323,7 +323,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var list = new List<Tuple<RunningMode, string>>();
             foreach (RunningMode t in Enum.GetValues(typeof(RunningMode)))
             {
-                if (_programType == ProgramType.Unenable && t == RunningMode.Func)
+                if (_programType == ProgramType.Disable && t == RunningMode.Program)
                     continue;
                 list.Add(Tuple.Create(t, t.GetDisplayName()));
             }
@@ -337,7 +337,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var comboSources = new List<Tuple<EventExType, string>>();
             foreach (EventExType val in Enum.GetValues(typeof(EventExType)))
             {
-                if ((val != EventExType.None) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
+                if ((val != EventExType.NON) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
                     continue;
                 comboSources.Add(Tuple.Create(val, val.GetDisplayName()));
             }
@@ -347,7 +347,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 comboSources.Clear();
                 foreach (EventExType val in Enum.GetValues(typeof(EventExType)))
                 {
-                    if ((val != EventExType.None) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
+                    if ((val != EventExType.NON) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
                         continue;
                     comboSources.Add(Tuple.Create(val, val.GetDisplayName()));
                 }
@@ -401,7 +401,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private bool ValidateEventEx(EventExType exType, EventType eventType)
         {
-            if (exType != EventExType.None)
+            if (exType != EventExType.NON)
             {
                 if (EventTypeExtention.IsStatusEvent(eventType) || eventType == EventType.CT_H || eventType == EventType.CT_L || eventType == EventType.TIMER1 || eventType == EventType.TIMER2)
                 {
@@ -424,7 +424,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private bool CanSetCopyPatternCell(PatternType srcPattern, PatternType destPattern)
         {
-            if (this._driveTypeCell == null || _driveTypeCell.Value != DriveType.TimeShareDrive)
+            if (this._driveTypeCell == null || _driveTypeCell.Value != DriveType.RESET)
                 return false;
             if (srcPattern == PatternType.PTN1 && _pattern1StepCountCell.Value == 0)
                 return false;
@@ -444,7 +444,7 @@ namespace NorroRio.ProjectARC.DB6Series
             if (destPattern == PatternType.PTN4 && _pattern4StepCountCell.Value != 0)
                 return false;
 
-            if (srcPattern == PatternType.None || destPattern == PatternType.None)
+            if (srcPattern == PatternType.NON || destPattern == PatternType.NON)
                 return true;
 
             return srcPattern != destPattern;

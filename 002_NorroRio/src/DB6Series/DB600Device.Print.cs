@@ -121,14 +121,14 @@ namespace NorroRio.ProjectARC.DB6Series
                     (r) => r,
                     ConvertDetailToEmpty);
                 nodStatus++;
-                if (_adjustment2 != AdjustmentOutputType.None)
+                if (_adjustment2 != AdjustmentOutputType.Non)
                 {
                     result += GetParameterCsv(rootNode, nodStatus, "MODE7", 1,
                         (r) => r,
                         ConvertDetailToEmpty);
                     nodStatus++;
                 }
-                if (_commInterfaceType != CommInterfaceType.None &&
+                if (_commInterfaceType != CommInterfaceType.Non &&
                     _commInterfaceType != CommInterfaceType.DI15 && _commInterfaceType != CommInterfaceType.EV59)
                 {
                     result += GetParameterCsv(rootNode, nodStatus, "MODEa", 1,
@@ -136,7 +136,7 @@ namespace NorroRio.ProjectARC.DB6Series
                         ConvertDetailToEmpty);
                     nodStatus++;
                 }
-                if (_transmissionOutputType != TransmissionOutputType.None && _transmissionOutputType != TransmissionOutputType.Output2)
+                if (_transmissionOutputType != TransmissionOutputType.Non && _transmissionOutputType != TransmissionOutputType.Output2)
                 {
                     result += GetParameterCsv(rootNode, nodStatus, "MODEb", 1,
                         (r) => r,

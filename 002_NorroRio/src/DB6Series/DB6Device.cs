@@ -104,7 +104,7 @@ namespace NorroRio.ProjectARC.DB6Series
 				{
 					if (_adjustment2 == AdjustmentOutputType.AC || _adjustment2 == AdjustmentOutputType.DC)
 					{
-						if (_eventout != EventOutputType.None)
+						if (_eventout != EventOutputType.Non)
 						{
 							ConfigDataRow rowOutputSwitch = new ConfigDataRow(configTable, "MultiOutputSwitch") { Caption = Resources.DB600Device_RowCaption_MultiOutputSwitch };
 							configTable.Rows.Add(rowOutputSwitch);

@@ -40,7 +40,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var row5 = new ConfigDataRow(table, "EndOutput1")
             { Caption = Resources.DB600Device_RowCaption_EndOutput };
             table.Rows.Add(row5);
-            if (_adjustment2 != AdjustmentOutputType.NON)
+            if (_adjustment2 != AdjustmentOutputType.Non)
             {
                 var row5B = new ConfigDataRow(table, "EndOutput2")
                 { Caption = Resources.DB600Device_RowCaption_EndOutput2 };

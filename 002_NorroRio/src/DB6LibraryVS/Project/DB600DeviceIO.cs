@@ -106,7 +106,7 @@ namespace NorroRio.ProjectARC.DB6Series
             runningInfomation.Rows.Add(autoTuning);
 
             _feedbackTuningCell = new ConfigDataCell<FeedbackTuningMode>(111
-                , new DeviceFunction[] { DeviceFunction.Read, DeviceFunction.ForceWrite }
+                , new DeviceFunction[] { DeviceFunction.DigitalBitRead, DeviceFunction.DigitalConfigWrite }
                 , () =>
                 {
                     return GetComboBox<FeedbackTuningMode>(r => r.GetDisplayName());

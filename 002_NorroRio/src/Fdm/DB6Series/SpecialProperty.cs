@@ -160,11 +160,11 @@ namespace NorroRio.ProjectARC.DB6Series
                 case EventOutputType.Non:
                     return Properties.Resources.EventOutputType_None;
                 case EventOutputType.Output2:
-                    return mode == AdjustmentOutputType.Exclusively ?
+                    return mode == AdjustmentOutputType.Non ?
                         Properties.Resources.EventOutputType_EventOutput2 :
                         Properties.Resources.EventOutputType_EventOutput1;
                 case EventOutputType.All:
-                    return mode == AdjustmentOutputType.Exclusively ?
+                    return mode == AdjustmentOutputType.Non ?
                         Properties.Resources.EventOutputType_All :
                         Properties.Resources.EventOutputType_All1;
                 default:

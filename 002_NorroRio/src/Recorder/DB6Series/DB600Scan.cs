@@ -10,7 +10,7 @@ namespace NorroRio.ProjectARC.DB6Series
     /// </summary>
     public class DB600Scan : IScanable 
     {
-        public DeviceFunction Function => DeviceFunction.STG_CTRL;
+        public DeviceFunction Function => DeviceFunction.AnalogConfigRead;
 
         public CommandCode ScanCommand => new CommandCode(49551, new byte[0]);
 

@@ -150,7 +150,7 @@ namespace NorroRio.ProjectARC.DB6Series
             AdjustmentOutputType? adjustmentOutput1 = FindValue(modelCode.Substring(5, 1), r => r.GetCode());
             if (result)
             {
-                if (!adjustmentOutput1.HasValue || adjustmentOutput1.Value == AdjustmentOutputType.None)
+                if (!adjustmentOutput1.HasValue || adjustmentOutput1.Value == AdjustmentOutputType.Non)
                 {
                     result = false;
                     message = Resources.DB6SeriesDeviceFactory_InvalidFormatCodeOfAdjustmentOutput1;
@@ -235,14 +235,14 @@ namespace NorroRio.ProjectARC.DB6Series
 
             #region Validate Transverse
             // Validate with adjustment output 1 (Loại cứng) - 48 x 48 size
-            if (result && size.Value == ModelSizeType.Size_4 && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
+            if (result && size.Value == ModelSizeType.Size_3 && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
             {
                 result = false;
                 message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfAdjustmentOutput1_48x48;
             }
 
             // Validate with comunication interface - 48 x 48 size
-            if (result && size.Value == ModelSizeType.Size_4)
+            if (result && size.Value == ModelSizeType.Size_3)
             {
                 if (commInterface.Value == CommInterfaceType.Serial422_Input5
                     || commInterface.Value == CommInterfaceType.Serial422_Output5
@@ -256,7 +256,7 @@ namespace NorroRio.ProjectARC.DB6Series
             // Validate with transmission output - 48 x 48 size
             if (result)
             {
-                if (size == ModelSizeType.Size_4 && transmissionOutput.Value != TransmissionOutputType.None)
+                if (size == ModelSizeType.Size_3 && transmissionOutput.Value != TransmissionOutputType.Non)
                 {
                     result = false;
                     message = Resources.DB6SeriesDeviceFactory_CanNotSelectTransmissionSignal_48x48;
@@ -282,7 +282,7 @@ namespace NorroRio.ProjectARC.DB6Series
             // Validate with remote output - 48 x 48 size
             if (result)
             {
-                if (size == ModelSizeType.Size_4 && remoteOutput.Value != RemoteInputType.None)
+                if (size == ModelSizeType.Size_3 && remoteOutput.Value != RemoteInputType.Non)
                 {
                     result = false;
                     message = Resources.DB6SeriesDeviceFactory_CanNotSelectRemoteSignalIn_48x48;
@@ -290,7 +290,7 @@ namespace NorroRio.ProjectARC.DB6Series
             }
 
             // Validate with event output - 48 x 48 size
-            if (result && size.Value == ModelSizeType.Size_4 && eventOutput.Value == EventOutputType.All)
+            if (result && size.Value == ModelSizeType.Size_3 && eventOutput.Value == EventOutputType.All)
             {
                 result = false;
                 message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfEventOutput_48x48;
@@ -298,7 +298,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực kết thúc theo điều kiện
-            if (result && adjustmentOutput2.Value != AdjustmentOutputType.None && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
+            if (result && adjustmentOutput2.Value != AdjustmentOutputType.Non && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
             {
                 result = false;
                 message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfAdjustmentOutput2;
@@ -319,7 +319,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 }
                 else if (size.Value == ModelSizeType.Size_5)
                 {
-                    if ((adjustmentOutput1.Value != AdjustmentOutputType.None
+                    if ((adjustmentOutput1.Value != AdjustmentOutputType.Non
                             && adjustmentOutput1.Value != AdjustmentOutputType.OnOffServo
                             && remoteOutput.Value == RemoteInputType.Signal0_10V_Input2)
                         || (remoteOutput.Value == RemoteInputType.Signal0_1V_Input2
@@ -345,7 +345,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     if (remoteOutput.Value != RemoteInputType.Signal0_10V
                         && remoteOutput.Value != RemoteInputType.Signal0_1V
                         && remoteOutput.Value != RemoteInputType.Signal4_20mA
-                        && remoteOutput.Value != RemoteInputType.None)
+                        && remoteOutput.Value != RemoteInputType.Non)
                     {
                         result = false;
                         message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfEventOutput;

@@ -460,7 +460,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         protected bool AnalogTransmissionValidate(TransmissionType type)
         {
-            if (_transmissionOutputType == TransmissionOutputType.None || _transmissionOutputType == TransmissionOutputType.Output2)
+            if (_transmissionOutputType == TransmissionOutputType.Non || _transmissionOutputType == TransmissionOutputType.Output2)
             {
                 return false;
             }
@@ -470,7 +470,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         protected bool DigitalTransmissionValidate(TransmissionType type)
         {
-            if (_commInterfaceType == CommInterfaceType.Unmounted ||
+            if (_commInterfaceType == CommInterfaceType.Non ||
                 _commInterfaceType == CommInterfaceType.DI15 ||
                 _commInterfaceType == CommInterfaceType.EV59)
             {
@@ -552,7 +552,7 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 var beforeValue = (AutoTuningMode)before;
 
-                if (beforeValue != AutoTuningMode.Off)
+                if (beforeValue != AutoTuningMode.End)
                 {
                     if (mode == AutoTuningMode.AT1 || mode == AutoTuningMode.AT2)
                     {

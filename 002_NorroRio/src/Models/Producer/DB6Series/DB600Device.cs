@@ -271,7 +271,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 				 (r) => { return ReverseCommand(BitConverter.GetBytes(r.GetCode())); },
 				 (r) => { return FindValue<RunningMode, short>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode()); }
 			) {
-				DefaultValue = (_programType == ProgramType.Invalid) ? RunningMode.Direction : RunningMode.ModeD,
+				DefaultValue = (_programType == ProgramType.Disable) ? RunningMode.Fix : RunningMode.Program,
 				DataMap = EnumExtentions.GetEnumDataMap<RunningMode>(r => r.GetDisplayName())
 			};
 
@@ -319,8 +319,8 @@ namespace NorroRio.ProjectARC.DB6Series {
 			ProgramTable[valueCol, PatternClearRow] = new ConfigDataCell<PatternType>(
 				49094,
 				new DeviceFunction[] {
-					DeviceFunction.StoreCoilValue,
-					DeviceFunction.StoreRegisterValue
+					DeviceFunction.AnalogConfigWrite,
+					DeviceFunction.MultiAnalogWrite
 				},
 				() => GetComboBox<PatternType>(r => r.GetDisplayName()),
 				(r) => { return CanSetClearPattarnCell(r); },
@@ -335,8 +335,8 @@ namespace NorroRio.ProjectARC.DB6Series {
 			srcCell = new ConfigDataCell<PatternType>(
 				49093,
 				new DeviceFunction[] {
-					DeviceFunction.StoreCoilValue,
-					DeviceFunction.StoreRegisterValue
+					DeviceFunction.AnalogConfigWrite,
+					DeviceFunction.MultiAnalogWrite
 				},
 				() => GetPatternValueEditor(),
 				(r) => { return CanSetCopyPatternCell(r, destCell.Value); },
@@ -352,8 +352,8 @@ namespace NorroRio.ProjectARC.DB6Series {
 			destCell = new ConfigDataCell<PatternType>(
 				49093,
 				new DeviceFunction[] {
-					DeviceFunction.StoreCoilValue,
-					DeviceFunction.StoreRegisterValue
+					DeviceFunction.AnalogConfigWrite,
+					DeviceFunction.MultiAnalogWrite
 				},
 				() => GetPatternValueEditor(),
 				(r) => { return CanSetCopyPatternCell(srcCell.Value, r); },

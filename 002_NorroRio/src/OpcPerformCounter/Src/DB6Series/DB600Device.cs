@@ -399,7 +399,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                 #region MODEa 入力切替の2段階表示入力
 
-                if (this._adjustment2 != AdjustmentOutputType.None)
+                if (this._adjustment2 != AdjustmentOutputType.Non)
                 {
                     if (!this._writeList[70])
                     {
@@ -418,7 +418,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                 #region MODEb 通信速度
 
-                if (this._commInterfaceType != CommInterfaceType.None &&
+                if (this._commInterfaceType != CommInterfaceType.Non &&
                     this._commInterfaceType != CommInterfaceType.DI15 &&
                     this._commInterfaceType != CommInterfaceType.EV59)
                 {
@@ -439,7 +439,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                 #region MODEc 伝送先機番
 
-                if (this._transmissionOutputType != TransmissionOutputType.None &&
+                if (this._transmissionOutputType != TransmissionOutputType.Non &&
                     this._transmissionOutputType != TransmissionOutputType.Output2)
                 {
                     if (!this._writeList[72])

@@ -45,7 +45,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var endoutput1Row = new ConfigDataRow(table, "EndOutput1") { Caption = Properties.Resources.DB600Device_RowCaption_EndOutput };
             table.Rows.Add(endoutput1Row);
 
-            if (this._adjustment2 != AdjustmentOutputType.None)
+            if (this._adjustment2 != AdjustmentOutputType.Non)
             {
                 var endoutput2Row = new ConfigDataRow(table, "EndOutput2") { Caption = Properties.Resources.DB600Device_RowCaption_EndOutput2 };
                 table.Rows.Add(endoutput2Row);

@@ -162,7 +162,7 @@ namespace NorroRio.ProjectARC.DB6Series
             table.Rows.Add(DisplaySVPointRow);
 
             {
-                _rangeCell = new ConfigDataCell<RangeKind>(40001, new DeviceFunction[] { DeviceFunction.ReadHoldingRegisters, DeviceFunction.WriteSingleRegister }, () =>
+                _rangeCell = new ConfigDataCell<RangeKind>(40001, new DeviceFunction[] { DeviceFunction.AnalogConfigRead, DeviceFunction.AnalogConfigWrite }, () =>
                 {
                     return GetComboBox<RangeKind>(r => r.GetDisplayName());
                 }
@@ -174,7 +174,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     }) { DefaultValue = RangeKind.K1, DataMap = EnumExtentions.GetEnumDataMap<RangeKind>(r => r.GetDisplayName()) };
                 table[ValueCol, RangeRow] = _rangeCell;
 
-                _svPointCell = new ConfigDataCell<Int16>(40008, new DeviceFunction[] { DeviceFunction.ReadHoldingRegisters, DeviceFunction.WriteSingleRegister }, GetDecimalPlaceEditer
+                _svPointCell = new ConfigDataCell<Int16>(40008, new DeviceFunction[] { DeviceFunction.AnalogConfigRead, DeviceFunction.AnalogConfigWrite }, GetDecimalPlaceEditer
                     , r => ValidateScale(r, 0, 4) && IsDirectVoltage
                     , r => ReverseCommand(BitConverter.GetBytes(r))
                     , r => BitConverter.ToInt16(ReverseCommand(r), 0)) { DefaultValue = 1 };

@@ -40,7 +40,7 @@ namespace NorroRio.ProjectARC.DB6Series
         private bool CanSetClearPattarnCell(PatternType type)
         {
             //駆動種別がPTR以外、エラーを返す
-            if (_driveTypeCell == null || _driveTypeCell.Value != DriveType.PTR)
+            if (_driveTypeCell == null || _driveTypeCell.Value != DriveType.RESET)
             {
                 return false;
             }
@@ -75,7 +75,7 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 // STOP は変更できない
                 DriveType befDrv = (DriveType)befVal;
-                if (befDrv == DriveType.PTR)
+                if (befDrv == DriveType.RESET)
                 {
                     if (type == DriveType.STOP || type == DriveType.ADV)
                     {
@@ -142,7 +142,7 @@ namespace NorroRio.ProjectARC.DB6Series
         {
             //プログラム機能がある場合
             if (_programType == ProgramType.Enable
-                    && (_driveTypeCell == null || _driveTypeCell.Value != DriveType.PTR))
+                    && (_driveTypeCell == null || _driveTypeCell.Value != DriveType.RESET))
             {
                 return false;
             }
@@ -218,7 +218,7 @@ namespace NorroRio.ProjectARC.DB6Series
         /// <returns></returns>
         private bool ValidateTransmissionScale(decimal value)
         {
-            if (TransmissionOutputType.None != _transmissionOutputType &&
+            if (TransmissionOutputType.Non != _transmissionOutputType &&
                  TransmissionOutputType.Output2 != _transmissionOutputType)
             {
                 var transmissionPointIndex = GetTransmissionPointIndex(_transmissionTypeCell.Value);
@@ -279,7 +279,7 @@ namespace NorroRio.ProjectARC.DB6Series
         {
             //運転モードがプログラム　かつ　駆動種別がPTRの場合
             if (_runningModeCell != null && _driveTypeCell != null
-                  && _runningModeCell.Value == RunningMode.Program && _driveTypeCell.Value == DriveType.PTR)
+                  && _runningModeCell.Value == RunningMode.Program && _driveTypeCell.Value == DriveType.RESET)
             {
                 return true;
             }
@@ -524,7 +524,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
             foreach (TransmissionType item in Enum.GetValues(typeof(TransmissionType)))
             {
-                if (((item == TransmissionType.MV2) && (AdjustmentOutputType.None == _adjustment2)) ||
+                if (((item == TransmissionType.MV2) && (AdjustmentOutputType.Non == _adjustment2)) ||
                      ((item == TransmissionType.MFB) && (AdjustmentOutputType.OnOffServo != _adjustment1) && (AdjustmentOutputType.OnOffServo != _adjustment2)))
                 {
                     continue;
@@ -555,7 +555,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 }
 
                 //第二アナログ伝送がない
-                if ((item == RunDefDisplay.PV_SECONDOUTPUT) && (AdjustmentOutputType.None == _adjustment2))
+                if ((item == RunDefDisplay.PV_SECONDOUTPUT) && (AdjustmentOutputType.Non == _adjustment2))
                 {
                     continue;
                 }
@@ -580,7 +580,7 @@ namespace NorroRio.ProjectARC.DB6Series
             foreach (AutoTuningMode item in Enum.GetValues(typeof(AutoTuningMode)))
             {
                 //AT2有効かつ、アナログ出力２がない
-                if ((item == AutoTuningMode.AT2) && (AdjustmentOutputType.None == _adjustment2))
+                if ((item == AutoTuningMode.AT2) && (AdjustmentOutputType.Non == _adjustment2))
                 {
                     continue;
                 }
@@ -643,7 +643,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual ParameterInfo CreateSvDecimalPlaceParam()
         {
             return new ParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_SVDecimalPlace,
-                                      40008, DeviceFunction.ReadHoldingRegisters, typeof(Int16),
+                                      40008, DeviceFunction.AnalogConfigRead, typeof(Int16),
                                       ConvertToDecimalPlace);
         }
 
@@ -654,7 +654,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual ParameterInfo CreatePvDecimalPlaceParam()
         {
             return new ParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_PVDecimalPlace,
-                                      40011, DeviceFunction.ReadHoldingRegisters, typeof(Int16),
+                                      40011, DeviceFunction.AnalogConfigRead, typeof(Int16),
                                       ConvertToDecimalPlace);
         }
 
@@ -665,7 +665,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual ParameterInfo CreatePvStatusParam()
         {
             return new ParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_PVStatus,
-                                      30102, DeviceFunction.ReadInputRegisters, typeof(Int16),
+                                      30102, DeviceFunction.AnalogInputRead, typeof(Int16),
                                       ConvertToPvStatus);
         }
 
@@ -677,7 +677,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual ParameterInfo CreateSvParam()
         {
             return new ParameterInfo("SV",
-                                      30103, DeviceFunction.ReadInputRegisters, typeof(decimal),
+                                      30103, DeviceFunction.AnalogInputRead, typeof(decimal),
                                       new AlarmParameterInfo[] { },
                                       new ParameterInfo[] { SvDecimalPlaceParam }, ConvertToSv);
         }
@@ -689,7 +689,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual ParameterInfo CreatePvParam()
         {
             return new ParameterInfo("PV",
-                                      30101, DeviceFunction.ReadInputRegisters, typeof(decimal),
+                                      30101, DeviceFunction.AnalogInputRead, typeof(decimal),
                                       new AlarmParameterInfo[] { Alarm1Param, Alarm2Param, Alarm3Param, Alarm4Param },
                                       new ParameterInfo[] { PvDecimalPlaceParam, PvStatusParam }, ConvertToPv, GetPvStatus);
         }
@@ -701,7 +701,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual ParameterInfo CreateMvParam()
         {
             return new ParameterInfo("MV",
-                                      30105, DeviceFunction.ReadInputRegisters, typeof(decimal),
+                                      30105, DeviceFunction.AnalogInputRead, typeof(decimal),
                                       ConvertToMv);
         }
 
@@ -712,7 +712,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmParameterInfo CreateAlarm1Param()
         {
             return new AlarmParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_Alarm1,
-                                          10117, DeviceFunction.ReadCoil, Alarm1StatusParam);
+                                          10117, DeviceFunction.DigitalInputRead, Alarm1StatusParam);
         }
 
         /// <summary>
@@ -722,7 +722,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmParameterInfo CreateAlarm2Param()
         {
             return new AlarmParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_Alarm2,
-                                          10119, DeviceFunction.ReadCoil, Alarm2StatusParam);
+                                          10119, DeviceFunction.DigitalInputRead, Alarm2StatusParam);
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmParameterInfo CreateAlarm3Param()
         {
             return new AlarmParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_Alarm3,
-                                          10121, DeviceFunction.ReadCoil, Alarm3StatusParam);
+                                          10121, DeviceFunction.DigitalInputRead, Alarm3StatusParam);
         }
 
         /// <summary>
@@ -742,7 +742,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmParameterInfo CreateAlarm4Param()
         {
             return new AlarmParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_Alarm4,
-                                          10123, DeviceFunction.ReadCoil, Alarm4StatusParam);
+                                          10123, DeviceFunction.DigitalInputRead, Alarm4StatusParam);
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmStatusParameterInfo CreateAlarm1StatusParam()
         {
             return new AlarmStatusParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_AlarmForm1,
-                                                40031, DeviceFunction.ReadHoldingRegisters,
+                                                40031, DeviceFunction.AnalogConfigRead,
                                                 ConvertToAlarmInfo);
         }
 
@@ -763,7 +763,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmStatusParameterInfo CreateAlarm2StatusParam()
         {
             return new AlarmStatusParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_AlarmForm2,
-                                                40036, DeviceFunction.ReadHoldingRegisters,
+                                                40036, DeviceFunction.AnalogConfigRead,
                                                 ConvertToAlarmInfo);
         }
 
@@ -774,7 +774,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmStatusParameterInfo CreateAlarm3StatusParam()
         {
             return new AlarmStatusParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_AlarmForm3,
-                                                40041, DeviceFunction.ReadHoldingRegisters,
+                                                40041, DeviceFunction.AnalogConfigRead,
                                                 ConvertToAlarmInfo);
         }
 
@@ -785,7 +785,7 @@ namespace NorroRio.ProjectARC.DB6Series
         protected virtual AlarmStatusParameterInfo CreateAlarm4StatusParam()
         {
             return new AlarmStatusParameterInfo(DB6Properties.Resources.DB600Device_ParameterInfo_AlarmForm4,
-                                                40046, DeviceFunction.ReadHoldingRegisters,
+                                                40046, DeviceFunction.AnalogConfigRead,
                                                 ConvertToAlarmInfo);
         }
 

@@ -33,7 +33,7 @@ namespace NorroRio.ProjectARC.DB6Series {
             _externalSignalList = new List<ConfigDataCell<ExternalSignalType>>();
 
             if (_commInterfaceType == CommInterfaceType.DI15 || _commInterfaceType == CommInterfaceType.Serial422_Input5 || _commInterfaceType == CommInterfaceType.Serial485_Input5) {
-                if (_modelSize == ModelSizeType.Small) {
+                if (_modelSize == ModelSizeType.Size_3) {
                     cdr = new ConfigDataRow(cdt, $"SignalNo.{1}", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 1)
                     };
