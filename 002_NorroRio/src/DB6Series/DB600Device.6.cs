@@ -255,12 +255,12 @@ namespace NorroRio.ProjectARC.DB6Series
             ctl.Minimum = -100;
             return ctl;
         }
-        protected Control GetNumericEditor<T>(int digits, int decpos, decimal max, decimal min)
+        protected Control GetNumericEditor<T>(int maxLength, int decimalPlaces, decimal maxValue, decimal minValue = 0M)
         {
-            var ctl = new NumericCellEditor(typeof(T), digits, decpos, (min < 0 || max < 0));
+            var ctl = new NumericCellEditor(typeof(T), maxLength, decimalPlaces, (minValue < 0 || maxValue < 0));
             ctl.ValidateAction = ValidateRangeAction.Overwrite;
-            ctl.Maximum = max;
-            ctl.Minimum = min;
+            ctl.Maximum = maxValue;
+            ctl.Minimum = minValue;
             return ctl;
         }
 
@@ -356,7 +356,7 @@ namespace NorroRio.ProjectARC.DB6Series
             return combo;
         }
 
-        private Control GetEventTypeValueEditer(bool hasAlarmType)
+        private Control GetEventTypeValueEditer(bool isEx)
         {
             var ctl = new ComboCellEditor();
             var list = new List<Tuple<EventType, string>>();
@@ -371,7 +371,7 @@ namespace NorroRio.ProjectARC.DB6Series
             hasAddInput = hasAddInput ? hasAddInput : _remoteInputType == RemoteInputType.Signal4_20mA_Input2;
             var hasStep = _programType == ProgramType.Enable;
 
-            foreach (EventType t in EventTypeExtention.GetEventTypes(hasAlarmType))
+            foreach (EventType t in EventTypeExtention.GetEventTypes(isEx))
             {
                 if (t == EventType.CT_H || t == EventType.CT_L)
                 {

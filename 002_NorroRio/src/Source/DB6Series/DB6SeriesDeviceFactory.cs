@@ -129,7 +129,7 @@ namespace NorroRio.ProjectARC.DB6Series
             message = string.Empty;
 
             #region Xác thực trường thứ 4
-            ModelSizeType? size = FindValue(modelCode.Substring(3, 1), r => r.GetCode());
+            ModelSizeType? size = FindValue<ModelSizeType>(modelCode.Substring(3, 1), r => r.GetCode());
             if (result && !size.HasValue)
             {
                 result = false;
@@ -138,7 +138,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 5
-            ControlAlgorithmType? algorithmType = FindValue(modelCode.Substring(4, 1), r => r.GetCode());
+            ControlAlgorithmType? algorithmType = FindValue<ControlAlgorithmType>(modelCode.Substring(4, 1), r => r.GetCode());
             if (result && !algorithmType.HasValue)
             {
                 result = false;
@@ -147,7 +147,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 6
-            AdjustmentOutputType? adjustmentOutput1 = FindValue(modelCode.Substring(5, 1), r => r.GetCode());
+            AdjustmentOutputType? adjustmentOutput1 = FindValue<AdjustmentOutputType>(modelCode.Substring(5, 1), r => r.GetCode());
             if (result)
             {
                 if (!adjustmentOutput1.HasValue || adjustmentOutput1.Value == AdjustmentOutputType.Non)
@@ -159,7 +159,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 7
-            AdjustmentOutputType? adjustmentOutput2 = FindValue(modelCode.Substring(6, 1), r => r.GetCode());
+            AdjustmentOutputType? adjustmentOutput2 = FindValue<AdjustmentOutputType>(modelCode.Substring(6, 1), r => r.GetCode());
             if (result)
             {
                 if (!adjustmentOutput2.HasValue || adjustmentOutput2.Value == AdjustmentOutputType.OnOffServo)
@@ -171,7 +171,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 8
-            CommInterfaceType? commInterface = FindValue(modelCode.Substring(7, 1), r => r.GetCode());
+            CommInterfaceType? commInterface = FindValue<CommInterfaceType>(modelCode.Substring(7, 1), r => r.GetCode());
             if (result && !commInterface.HasValue)
             {
                 result = false;
@@ -180,7 +180,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 9
-            TransmissionOutputType? transmissionOutput = FindValue(modelCode.Substring(8, 1), r => r.GetCode());
+            TransmissionOutputType? transmissionOutput = FindValue<TransmissionOutputType>(modelCode.Substring(8, 1), r => r.GetCode());
             if (result && !transmissionOutput.HasValue)
             {
                 result = false;
@@ -189,7 +189,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 10
-            RemoteInputType? remoteOutput = FindValue(modelCode.Substring(9, 1), r => r.GetCode());
+            RemoteInputType? remoteOutput = FindValue<RemoteInputType>(modelCode.Substring(9, 1), r => r.GetCode());
             if (result && !remoteOutput.HasValue)
             {
                 result = false;
@@ -198,7 +198,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 11
-            ProgramType? program = FindValue(modelCode.Substring(10, 1), r => r.GetCode());
+            ProgramType? program = FindValue<ProgramType>(modelCode.Substring(10, 1), r => r.GetCode());
             if (result && !program.HasValue)
             {
                 result = false;
@@ -207,7 +207,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 12
-            EventOutputType? eventOutput = FindValue(modelCode.Substring(11, 1), r => r.GetCode());
+            EventOutputType? eventOutput = FindValue<EventOutputType>(modelCode.Substring(11, 1), r => r.GetCode());
             if (result && !eventOutput.HasValue)
             {
                 result = false;
@@ -216,7 +216,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 13
-            OptionType? option = FindValue(modelCode.Substring(12, 1), r => r.GetCode());
+            OptionType? option = FindValue<OptionType>(modelCode.Substring(12, 1), r => r.GetCode());
             if (result && !option.HasValue)
             {
                 result = false;
@@ -225,7 +225,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 14
-            PowerVoltage? powerVoltage = FindValue(modelCode.Substring(13, 1), r => r.GetCode());
+            PowerVoltage? powerVoltage = FindValue<PowerVoltage>(modelCode.Substring(13, 1), r => r.GetCode());
             if (result && !powerVoltage.HasValue)
             {
                 result = false;

@@ -194,11 +194,11 @@ namespace NorroRio.ProjectARC.DB6Series
             return isValid;
         }
 
-        private bool ValidateScale(decimal value, decimal min, decimal max)
+        private bool ValidateScale(decimal value, decimal minValue, decimal maxValue)
         {
             var isValid = false;
 
-            if (0 <= value.CompareTo(min) && 0 >= value.CompareTo(max))
+            if (0 <= value.CompareTo(minValue) && 0 >= value.CompareTo(maxValue))
             {
                 isValid = true;
             }

@@ -43,7 +43,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(1, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -80,7 +80,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(1, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -89,7 +89,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(2, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -98,7 +98,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(3, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -107,7 +107,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(4, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -116,7 +116,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(5, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -140,7 +140,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(6, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -149,7 +149,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(7, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };

@@ -147,8 +147,8 @@ namespace NorroRio.ProjectARC.DB6Series
                 this.AnalogReadWriteFunction,
                 this.GetSVScaleEditer,
                 r => this.ValidateBySV(r),
-                r => this.ReverseCommand(BitConverter.GetBytes(this.GetCommandValue(r, isSVType: true))),
-                r => this.GetCellValue((decimal)BitConverter.ToInt16(this.ReverseCommand(r), 0), isSVType: true)
+                r => this.ReverseCommand(BitConverter.GetBytes(this.GetCommandValue(r, isValidSVPoint: true))),
+                r => this.GetCellValue((decimal)BitConverter.ToInt16(this.ReverseCommand(r), 0), isValidSVPoint: true)
             )
             {
                 DefaultValue = 0,
@@ -261,8 +261,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     this.AnalogReadWriteFunction,
                     this.GetSVScaleEditer,
                     r => ValidateBySV(r),
-                    r => BitConverter.GetBytes(this.GetCommandValue(r, isSVType: true)),
-                    r => this.GetCellValue((decimal)BitConverter.ToInt16(r, 0), isSVType: true)
+                    r => BitConverter.GetBytes(this.GetCommandValue(r, isValidSVPoint: true)),
+                    r => this.GetCellValue((decimal)BitConverter.ToInt16(r, 0), isValidSVPoint: true)
                 )
                 {
                     DefaultValue = 0
