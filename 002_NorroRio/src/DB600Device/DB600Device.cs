@@ -21,7 +21,6 @@ namespace NorroRio.ProjectARC.DB6Series
     public partial class DB600Device : IConfigure, IRecorder, IDevice
     {
         private ConfigDataCell<RangeKind> _rangeCell;
-        private ConfigDataCell<RunningMode> _runningModeCell;
         private ConfigDataCell<ControlForm> _controlFormCell;
 
         private ConfigDataProgramTable _pattern1GenTable;
@@ -32,14 +31,12 @@ namespace NorroRio.ProjectARC.DB6Series
         private ConfigDataProgramTable _pattern3Table;
         private ConfigDataProgramTable _pattern4GenTable;
         private ConfigDataProgramTable _pattern4Table;
-        private ConfigDataTable _executeParameterTable;
         private ConfigDataTable _runnningParameterTable;
         private ConfigDataTable _groupParameterTable;
         private ConfigDataTable _eventParameterTable;
         private ConfigDataTable _remoteParameterTable;
 
         private AdjustmentOutputType _adjustment2;
-        private ProgramType _programType;
         private CommInterfaceType _commInterfaceType;
         private RemoteInputType _remoteInputType;
         private TransmissionOutputType _transmissionOutputType;
@@ -97,12 +94,12 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private readonly DeviceFunction[] AnalogReadWriteFunction = new[]
         {
-            DeviceFunction.ReadHoldingRegister, DeviceFunction.WriteHoldingRegister,
-            DeviceFunction.WriteMultiHoldingRegister
+            DeviceFunction.AnalogConfigRead, DeviceFunction.AnalogConfigWrite,
+            DeviceFunction.MultiAnalogWrite
         };
 
 
-        private readonly DeviceFunction[] AnalogReadFunction = new[] { DeviceFunction.ReadHoldingRegister };
+        private readonly DeviceFunction[] AnalogReadFunction = new[] { DeviceFunction.AnalogConfigRead };
 
 		public DB600Device(string modelCode) 
 		{
@@ -135,7 +132,6 @@ namespace NorroRio.ProjectARC.DB6Series
             get { return "DB600"; }
         }
 
-        public string DisplayName { get; set; }
 
         public DeviceType DeviceType
         {
@@ -334,14 +330,14 @@ namespace NorroRio.ProjectARC.DB6Series
             tmpNode.Item = this.GetOutputParameterTable();
             rootNode.Nodes.Add(tmpNode);
 
-            if (this._adjustment2 != AdjustmentOutputType.None)
+            if (this._adjustment2 != AdjustmentOutputType.Non)
             {
                 tmpNode = new ThreeTreeNode(Resources.DB600Device_TreeNode_SecondOutputParameter);
                 tmpNode.Item = this.GetOutputParameterSecondTable();
                 rootNode.Nodes.Add(tmpNode);
             }
 
-            if (this._commInterfaceType != CommInterfaceType.None && this._commInterfaceType != CommInterfaceType.DI15
+            if (this._commInterfaceType != CommInterfaceType.Non && this._commInterfaceType != CommInterfaceType.DI15
                 && this._commInterfaceType != CommInterfaceType.EV59
                 )
             {
@@ -350,7 +346,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 rootNode.Nodes.Add(tmpNode);
             }
 
-            if (this._transmissionOutputType != TransmissionOutputType.None &&
+            if (this._transmissionOutputType != TransmissionOutputType.Non &&
                 this._transmissionOutputType != TransmissionOutputType.Output2)
             {
                 tmpNode = new ThreeTreeNode(Resources.DB600Device_TreeNode_TransmissionParameter);

@@ -1,11 +1,8 @@
-using NorroRio.ComponentOne.Controls;
-using NorroRio.Controls;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Controls;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Recorder.RecorderItem;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -258,12 +255,12 @@ namespace NorroRio.ProjectARC.DB6Series
             ctl.Minimum = -100;
             return ctl;
         }
-        protected Control GetNumericEditor<T>(int digits, int decpos, decimal max, decimal min)
+        protected Control GetNumericEditor<T>(int maxLength, int decimalPlaces, decimal maxValue, decimal minValue = 0M)
         {
-            var ctl = new NumericCellEditor(typeof(T), digits, decpos, (min < 0 || max < 0));
+            var ctl = new NumericCellEditor(typeof(T), maxLength, decimalPlaces, (minValue < 0 || maxValue < 0));
             ctl.ValidateAction = ValidateRangeAction.Overwrite;
-            ctl.Maximum = max;
-            ctl.Minimum = min;
+            ctl.Maximum = maxValue;
+            ctl.Minimum = minValue;
             return ctl;
         }
 
@@ -299,7 +296,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var list = new List<Tuple<PatternType, string>>();
             foreach (PatternType t in Enum.GetValues(typeof(PatternType)))
             {
-                if (t == PatternType.PTR_ALL || t == PatternType.None)
+                if (t == PatternType.PTR_ALL || t == PatternType.NON)
                     continue;
                 list.Add(Tuple.Create(t, t.GetDisplayName()));
             }
@@ -326,7 +323,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var list = new List<Tuple<RunningMode, string>>();
             foreach (RunningMode t in Enum.GetValues(typeof(RunningMode)))
             {
-                if (_programType == ProgramType.Unenable && t == RunningMode.Func)
+                if (_programType == ProgramType.Disable && t == RunningMode.Program)
                     continue;
                 list.Add(Tuple.Create(t, t.GetDisplayName()));
             }
@@ -340,7 +337,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var comboSources = new List<Tuple<EventExType, string>>();
             foreach (EventExType val in Enum.GetValues(typeof(EventExType)))
             {
-                if ((val != EventExType.None) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
+                if ((val != EventExType.NON) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
                     continue;
                 comboSources.Add(Tuple.Create(val, val.GetDisplayName()));
             }
@@ -350,7 +347,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 comboSources.Clear();
                 foreach (EventExType val in Enum.GetValues(typeof(EventExType)))
                 {
-                    if ((val != EventExType.None) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
+                    if ((val != EventExType.NON) && (EventTypeExtention.IsStatusEvent(eventCell.Value) || eventCell.Value == EventType.CT_H || eventCell.Value == EventType.CT_L || eventCell.Value == EventType.TIMER1 || eventCell.Value == EventType.TIMER2))
                         continue;
                     comboSources.Add(Tuple.Create(val, val.GetDisplayName()));
                 }
@@ -359,7 +356,7 @@ namespace NorroRio.ProjectARC.DB6Series
             return combo;
         }
 
-        private Control GetEventTypeValueEditer(bool hasAlarmType)
+        private Control GetEventTypeValueEditer(bool isEx)
         {
             var ctl = new ComboCellEditor();
             var list = new List<Tuple<EventType, string>>();
@@ -374,7 +371,7 @@ namespace NorroRio.ProjectARC.DB6Series
             hasAddInput = hasAddInput ? hasAddInput : _remoteInputType == RemoteInputType.Signal4_20mA_Input2;
             var hasStep = _programType == ProgramType.Enable;
 
-            foreach (EventType t in EventTypeExtention.GetEventTypes(hasAlarmType))
+            foreach (EventType t in EventTypeExtention.GetEventTypes(isEx))
             {
                 if (t == EventType.CT_H || t == EventType.CT_L)
                 {
@@ -404,7 +401,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private bool ValidateEventEx(EventExType exType, EventType eventType)
         {
-            if (exType != EventExType.None)
+            if (exType != EventExType.NON)
             {
                 if (EventTypeExtention.IsStatusEvent(eventType) || eventType == EventType.CT_H || eventType == EventType.CT_L || eventType == EventType.TIMER1 || eventType == EventType.TIMER2)
                 {
@@ -427,7 +424,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private bool CanSetCopyPatternCell(PatternType srcPattern, PatternType destPattern)
         {
-            if (this._driveTypeCell == null || _driveTypeCell.Value != DriveType.TimeShareDrive)
+            if (this._driveTypeCell == null || _driveTypeCell.Value != DriveType.RESET)
                 return false;
             if (srcPattern == PatternType.PTN1 && _pattern1StepCountCell.Value == 0)
                 return false;
@@ -447,7 +444,7 @@ namespace NorroRio.ProjectARC.DB6Series
             if (destPattern == PatternType.PTN4 && _pattern4StepCountCell.Value != 0)
                 return false;
 
-            if (srcPattern == PatternType.None || destPattern == PatternType.None)
+            if (srcPattern == PatternType.NON || destPattern == PatternType.NON)
                 return true;
 
             return srcPattern != destPattern;

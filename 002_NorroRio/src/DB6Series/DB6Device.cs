@@ -1,23 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using NorroRio.GardeTo;
 using NorroRio.Communication;
 using NorroRio.Extensions;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Enumerations;
-using NorroRio.ProjectARC.Exceptions;
 using NorroRio.ProjectARC.Extentions;
-using NorroRio.ProjectARC.GpModels;
-using NorroRio.ProjectARC.Properties;
-using NorroRio.ProjectARC.Recorder.CsvRecord;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Userconsole;
-using NorroRio.ProjectARC.DB6Series.GpModels;
 using NorroRio.ProjectARC.DB6Series.Properties;
-using NorroRio.ProjectARC.DB6Series.Recorder;
-using NorroRio.ProjectARC.DB6Series.Userconsole;
 
 
 namespace NorroRio.ProjectARC.DB6Series
@@ -114,7 +104,7 @@ namespace NorroRio.ProjectARC.DB6Series
 				{
 					if (_adjustment2 == AdjustmentOutputType.AC || _adjustment2 == AdjustmentOutputType.DC)
 					{
-						if (_eventout != EventOutputType.None)
+						if (_eventout != EventOutputType.Non)
 						{
 							ConfigDataRow rowOutputSwitch = new ConfigDataRow(configTable, "MultiOutputSwitch") { Caption = Resources.DB600Device_RowCaption_MultiOutputSwitch };
 							configTable.Rows.Add(rowOutputSwitch);

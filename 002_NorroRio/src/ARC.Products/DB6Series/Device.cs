@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using NorroRio.ProjectARC.Common;
 using NorroRio.ProjectARC.Configure;
+using ConfigDataSet = NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.Extensions;
 using NorroRio.ProjectARC.Recorder;
 

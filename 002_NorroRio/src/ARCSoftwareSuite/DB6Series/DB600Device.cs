@@ -1,29 +1,14 @@
 using NorroRio.Communication;
 using NorroRio.Extensions;
-using NorroRio.ProjectARC.Common.Trigger;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Controls;
-using NorroRio.ProjectARC.Controls.ControlObject;
 using NorroRio.ProjectARC.Controls.ProgramGraph;
-using NorroRio.ProjectARC.Core;
-using NorroRio.ProjectARC.Database;
 using NorroRio.ProjectARC.DB6Series.Properties;
 using NorroRio.ProjectARC.Extentions;
-using NorroRio.ProjectARC.Projects.Form;
-using NorroRio.ProjectARC.Projects.Scripts;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Recorder.DataStreamer;
-using NorroRio.ProjectARC.Recorder.DB600SeriesDataStreamer;
-using NorroRio.ProjectARC.Recorder.Streamer;
-using NorroRio.ProjectARC.Scripts.Files;
-using NorroRio.ProjectARC.Scripts.Files.Algorithms;
-using NorroRio.ProjectARC.spec;
-using NorroRio.ProjectARC.Speccy;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using NorroRio.ProjectARC.Projects.Terminals;
-using NorroRio.ProjectARC.Common;
 using System.Text;
 
 namespace NorroRio.ProjectARC.DB6Series
@@ -55,7 +40,7 @@ namespace NorroRio.ProjectARC.DB6Series
             var row5 = new ConfigDataRow(table, "EndOutput1")
             { Caption = Resources.DB600Device_RowCaption_EndOutput };
             table.Rows.Add(row5);
-            if (_adjustment2 != AdjustmentOutputType.NON)
+            if (_adjustment2 != AdjustmentOutputType.Non)
             {
                 var row5B = new ConfigDataRow(table, "EndOutput2")
                 { Caption = Resources.DB600Device_RowCaption_EndOutput2 };

@@ -1,16 +1,6 @@
-using NorroRio.ProjectARC.DB6Series.Data;
 using System.ComponentModel;
 using NorroRio.ProjectARC.Recorder;
-using NorroRio.ProjectARC.Common.Communication.ProtocolHandler;
-using NorroRio.ProjectARC.DB6Series.ReportBrowser;
-using NorroRio.ProjectARC.DB6Series.Communication;
-using NorroRio.ProjectARC.Recorder.Data;
 
-using C1.Win.C1FlexGrid;
-using NorroRio.ProjectARC.Communication.JalvalorDataService;
-using NorroRio.ProjectARC.Communication.JalvalorDataObject.Hardware;
-using NorroRio.ProjectARC.Communication;
-using NorroRio.ProjectARC.Communication.JalvalorDataObject;
 
 
 namespace NorroRio.ProjectARC.DB6Series
@@ -170,11 +160,11 @@ namespace NorroRio.ProjectARC.DB6Series
                 case EventOutputType.Non:
                     return Properties.Resources.EventOutputType_None;
                 case EventOutputType.Output2:
-                    return mode == AdjustmentOutputType.Exclusively ?
+                    return mode == AdjustmentOutputType.Non ?
                         Properties.Resources.EventOutputType_EventOutput2 :
                         Properties.Resources.EventOutputType_EventOutput1;
                 case EventOutputType.All:
-                    return mode == AdjustmentOutputType.Exclusively ?
+                    return mode == AdjustmentOutputType.Non ?
                         Properties.Resources.EventOutputType_All :
                         Properties.Resources.EventOutputType_All1;
                 default:

@@ -129,7 +129,7 @@ namespace NorroRio.ProjectARC.DB6Series
             message = string.Empty;
 
             #region Xác thực trường thứ 4
-            ModelSizeType? size = FindValue(modelCode.Substring(3, 1), r => r.GetCode());
+            ModelSizeType? size = FindValue<ModelSizeType>(modelCode.Substring(3, 1), r => r.GetCode());
             if (result && !size.HasValue)
             {
                 result = false;
@@ -138,7 +138,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 5
-            ControlAlgorithmType? algorithmType = FindValue(modelCode.Substring(4, 1), r => r.GetCode());
+            ControlAlgorithmType? algorithmType = FindValue<ControlAlgorithmType>(modelCode.Substring(4, 1), r => r.GetCode());
             if (result && !algorithmType.HasValue)
             {
                 result = false;
@@ -147,10 +147,10 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 6
-            AdjustmentOutputType? adjustmentOutput1 = FindValue(modelCode.Substring(5, 1), r => r.GetCode());
+            AdjustmentOutputType? adjustmentOutput1 = FindValue<AdjustmentOutputType>(modelCode.Substring(5, 1), r => r.GetCode());
             if (result)
             {
-                if (!adjustmentOutput1.HasValue || adjustmentOutput1.Value == AdjustmentOutputType.None)
+                if (!adjustmentOutput1.HasValue || adjustmentOutput1.Value == AdjustmentOutputType.Non)
                 {
                     result = false;
                     message = Resources.DB6SeriesDeviceFactory_InvalidFormatCodeOfAdjustmentOutput1;
@@ -159,7 +159,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 7
-            AdjustmentOutputType? adjustmentOutput2 = FindValue(modelCode.Substring(6, 1), r => r.GetCode());
+            AdjustmentOutputType? adjustmentOutput2 = FindValue<AdjustmentOutputType>(modelCode.Substring(6, 1), r => r.GetCode());
             if (result)
             {
                 if (!adjustmentOutput2.HasValue || adjustmentOutput2.Value == AdjustmentOutputType.OnOffServo)
@@ -171,7 +171,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 8
-            CommInterfaceType? commInterface = FindValue(modelCode.Substring(7, 1), r => r.GetCode());
+            CommInterfaceType? commInterface = FindValue<CommInterfaceType>(modelCode.Substring(7, 1), r => r.GetCode());
             if (result && !commInterface.HasValue)
             {
                 result = false;
@@ -180,7 +180,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 9
-            TransmissionOutputType? transmissionOutput = FindValue(modelCode.Substring(8, 1), r => r.GetCode());
+            TransmissionOutputType? transmissionOutput = FindValue<TransmissionOutputType>(modelCode.Substring(8, 1), r => r.GetCode());
             if (result && !transmissionOutput.HasValue)
             {
                 result = false;
@@ -189,7 +189,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 10
-            RemoteInputType? remoteOutput = FindValue(modelCode.Substring(9, 1), r => r.GetCode());
+            RemoteInputType? remoteOutput = FindValue<RemoteInputType>(modelCode.Substring(9, 1), r => r.GetCode());
             if (result && !remoteOutput.HasValue)
             {
                 result = false;
@@ -198,7 +198,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 11
-            ProgramType? program = FindValue(modelCode.Substring(10, 1), r => r.GetCode());
+            ProgramType? program = FindValue<ProgramType>(modelCode.Substring(10, 1), r => r.GetCode());
             if (result && !program.HasValue)
             {
                 result = false;
@@ -207,7 +207,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 12
-            EventOutputType? eventOutput = FindValue(modelCode.Substring(11, 1), r => r.GetCode());
+            EventOutputType? eventOutput = FindValue<EventOutputType>(modelCode.Substring(11, 1), r => r.GetCode());
             if (result && !eventOutput.HasValue)
             {
                 result = false;
@@ -216,7 +216,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 13
-            OptionType? option = FindValue(modelCode.Substring(12, 1), r => r.GetCode());
+            OptionType? option = FindValue<OptionType>(modelCode.Substring(12, 1), r => r.GetCode());
             if (result && !option.HasValue)
             {
                 result = false;
@@ -225,7 +225,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực trường thứ 14
-            PowerVoltage? powerVoltage = FindValue(modelCode.Substring(13, 1), r => r.GetCode());
+            PowerVoltage? powerVoltage = FindValue<PowerVoltage>(modelCode.Substring(13, 1), r => r.GetCode());
             if (result && !powerVoltage.HasValue)
             {
                 result = false;
@@ -235,14 +235,14 @@ namespace NorroRio.ProjectARC.DB6Series
 
             #region Validate Transverse
             // Validate with adjustment output 1 (Loại cứng) - 48 x 48 size
-            if (result && size.Value == ModelSizeType.Size_4 && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
+            if (result && size.Value == ModelSizeType.Size_3 && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
             {
                 result = false;
                 message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfAdjustmentOutput1_48x48;
             }
 
             // Validate with comunication interface - 48 x 48 size
-            if (result && size.Value == ModelSizeType.Size_4)
+            if (result && size.Value == ModelSizeType.Size_3)
             {
                 if (commInterface.Value == CommInterfaceType.Serial422_Input5
                     || commInterface.Value == CommInterfaceType.Serial422_Output5
@@ -256,7 +256,7 @@ namespace NorroRio.ProjectARC.DB6Series
             // Validate with transmission output - 48 x 48 size
             if (result)
             {
-                if (size == ModelSizeType.Size_4 && transmissionOutput.Value != TransmissionOutputType.None)
+                if (size == ModelSizeType.Size_3 && transmissionOutput.Value != TransmissionOutputType.Non)
                 {
                     result = false;
                     message = Resources.DB6SeriesDeviceFactory_CanNotSelectTransmissionSignal_48x48;
@@ -282,7 +282,7 @@ namespace NorroRio.ProjectARC.DB6Series
             // Validate with remote output - 48 x 48 size
             if (result)
             {
-                if (size == ModelSizeType.Size_4 && remoteOutput.Value != RemoteInputType.None)
+                if (size == ModelSizeType.Size_3 && remoteOutput.Value != RemoteInputType.Non)
                 {
                     result = false;
                     message = Resources.DB6SeriesDeviceFactory_CanNotSelectRemoteSignalIn_48x48;
@@ -290,7 +290,7 @@ namespace NorroRio.ProjectARC.DB6Series
             }
 
             // Validate with event output - 48 x 48 size
-            if (result && size.Value == ModelSizeType.Size_4 && eventOutput.Value == EventOutputType.All)
+            if (result && size.Value == ModelSizeType.Size_3 && eventOutput.Value == EventOutputType.All)
             {
                 result = false;
                 message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfEventOutput_48x48;
@@ -298,7 +298,7 @@ namespace NorroRio.ProjectARC.DB6Series
             #endregion
 
             #region Xác thực kết thúc theo điều kiện
-            if (result && adjustmentOutput2.Value != AdjustmentOutputType.None && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
+            if (result && adjustmentOutput2.Value != AdjustmentOutputType.Non && adjustmentOutput1.Value == AdjustmentOutputType.OnOffServo)
             {
                 result = false;
                 message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfAdjustmentOutput2;
@@ -319,7 +319,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 }
                 else if (size.Value == ModelSizeType.Size_5)
                 {
-                    if ((adjustmentOutput1.Value != AdjustmentOutputType.None
+                    if ((adjustmentOutput1.Value != AdjustmentOutputType.Non
                             && adjustmentOutput1.Value != AdjustmentOutputType.OnOffServo
                             && remoteOutput.Value == RemoteInputType.Signal0_10V_Input2)
                         || (remoteOutput.Value == RemoteInputType.Signal0_1V_Input2
@@ -345,7 +345,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     if (remoteOutput.Value != RemoteInputType.Signal0_10V
                         && remoteOutput.Value != RemoteInputType.Signal0_1V
                         && remoteOutput.Value != RemoteInputType.Signal4_20mA
-                        && remoteOutput.Value != RemoteInputType.None)
+                        && remoteOutput.Value != RemoteInputType.Non)
                     {
                         result = false;
                         message = Resources.DB6SeriesDeviceFactory_NotMeetSelectConditionOfEventOutput;

@@ -56,12 +56,6 @@ namespace NorroRio.ProjectARC.DB6Series {
 		/// <summary>DB600 標準の操作タイプ</summary>
 		ProgramType _programType;
 
-		/// <summary>モバイルモニター用アナログ値の読み書きの制御命令群</summary>
-		readonly DeviceFunction[] AnalogReadWriteFunction = {
-			DeviceFunction.StoreCoilValue,
-			DeviceFunction.StoreRegisterValue,
-			DeviceFunction.DirectAccessMemory
-		};
 
 		/// <summary>SV設定テーブルを取得する</summary>
 		/// <returns>SV設定テーブル</returns>
@@ -277,7 +271,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 				 (r) => { return ReverseCommand(BitConverter.GetBytes(r.GetCode())); },
 				 (r) => { return FindValue<RunningMode, short>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode()); }
 			) {
-				DefaultValue = (_programType == ProgramType.Invalid) ? RunningMode.Direction : RunningMode.ModeD,
+				DefaultValue = (_programType == ProgramType.Disable) ? RunningMode.Fix : RunningMode.Program,
 				DataMap = EnumExtentions.GetEnumDataMap<RunningMode>(r => r.GetDisplayName())
 			};
 
@@ -325,8 +319,8 @@ namespace NorroRio.ProjectARC.DB6Series {
 			ProgramTable[valueCol, PatternClearRow] = new ConfigDataCell<PatternType>(
 				49094,
 				new DeviceFunction[] {
-					DeviceFunction.StoreCoilValue,
-					DeviceFunction.StoreRegisterValue
+					DeviceFunction.AnalogConfigWrite,
+					DeviceFunction.MultiAnalogWrite
 				},
 				() => GetComboBox<PatternType>(r => r.GetDisplayName()),
 				(r) => { return CanSetClearPattarnCell(r); },
@@ -341,8 +335,8 @@ namespace NorroRio.ProjectARC.DB6Series {
 			srcCell = new ConfigDataCell<PatternType>(
 				49093,
 				new DeviceFunction[] {
-					DeviceFunction.StoreCoilValue,
-					DeviceFunction.StoreRegisterValue
+					DeviceFunction.AnalogConfigWrite,
+					DeviceFunction.MultiAnalogWrite
 				},
 				() => GetPatternValueEditor(),
 				(r) => { return CanSetCopyPatternCell(r, destCell.Value); },
@@ -358,8 +352,8 @@ namespace NorroRio.ProjectARC.DB6Series {
 			destCell = new ConfigDataCell<PatternType>(
 				49093,
 				new DeviceFunction[] {
-					DeviceFunction.StoreCoilValue,
-					DeviceFunction.StoreRegisterValue
+					DeviceFunction.AnalogConfigWrite,
+					DeviceFunction.MultiAnalogWrite
 				},
 				() => GetPatternValueEditor(),
 				(r) => { return CanSetCopyPatternCell(srcCell.Value, r); },

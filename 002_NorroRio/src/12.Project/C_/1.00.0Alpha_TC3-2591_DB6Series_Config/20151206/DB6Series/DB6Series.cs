@@ -1,10 +1,8 @@
 namespace NorroRio.ProjectARC.DB6Series {
     using NorroRio.Communication;
-    using NorroRio.ProjectARC.Model;
     using NorroRio.Extensions;
     using NorroRio.ProjectARC.Extentions;
     using NorroRio.ProjectARC.Configure;
-    using NorroRio.ProjectARC.Configure.ConfigDataBinder;
     using NorroRio.ProjectARC.Configure.ConfigDataSet;
     using NorroRio.ProjectARC.Recorder;
     using System;
@@ -35,7 +33,7 @@ namespace NorroRio.ProjectARC.DB6Series {
             _externalSignalList = new List<ConfigDataCell<ExternalSignalType>>();
 
             if (_commInterfaceType == CommInterfaceType.DI15 || _commInterfaceType == CommInterfaceType.Serial422_Input5 || _commInterfaceType == CommInterfaceType.Serial485_Input5) {
-                if (_modelSize == ModelSizeType.Small) {
+                if (_modelSize == ModelSizeType.Size_3) {
                     cdr = new ConfigDataRow(cdt, $"SignalNo.{1}", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 1)
                     };
@@ -45,7 +43,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(1, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -82,7 +80,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(1, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -91,7 +89,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(2, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -100,7 +98,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(3, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -109,7 +107,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(4, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -118,7 +116,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(5, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -142,7 +140,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(6, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };
@@ -151,7 +149,7 @@ namespace NorroRio.ProjectARC.DB6Series {
                         AnalogReadWriteFunction, GetExternalSignalEditor,
                         (r) => ExternalSignalValidate(7, r),
                         (r) => ReverseCommand(BitConverter.GetBytes((short)r.GetCode())),
-                        (r) => FindValue(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
+                        (r) => FindValue<ExternalSignalType, short>(BitConverter.ToInt16(ReverseCommand(r), 0), (conv) => conv.GetCode())) {
                         DefaultValue = ExternalSignalType.NON,
                         DataMap = EnumExtentions.GetEnumDataMap<ExternalSignalType>(r => r.GetDisplayName())
                     };

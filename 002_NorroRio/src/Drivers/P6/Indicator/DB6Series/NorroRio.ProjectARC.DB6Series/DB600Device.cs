@@ -3,7 +3,6 @@ using NorroRio.Extensions;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
 using NorroRio.ProjectARC.Controls.ProgramGraph;
-using NorroRio.ProjectARC.DB6Series.Editors;
 using NorroRio.ProjectARC.DB6Series.Properties;
 using NorroRio.ProjectARC.Extentions;
 using NorroRio.ProjectARC.Recorder;
@@ -148,8 +147,8 @@ namespace NorroRio.ProjectARC.DB6Series
                 this.AnalogReadWriteFunction,
                 this.GetSVScaleEditer,
                 r => this.ValidateBySV(r),
-                r => this.ReverseCommand(BitConverter.GetBytes(this.GetCommandValue(r, isSVType: true))),
-                r => this.GetCellValue((decimal)BitConverter.ToInt16(this.ReverseCommand(r), 0), isSVType: true)
+                r => this.ReverseCommand(BitConverter.GetBytes(this.GetCommandValue(r, isValidSVPoint: true))),
+                r => this.GetCellValue((decimal)BitConverter.ToInt16(this.ReverseCommand(r), 0), isValidSVPoint: true)
             )
             {
                 DefaultValue = 0,
@@ -262,8 +261,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     this.AnalogReadWriteFunction,
                     this.GetSVScaleEditer,
                     r => ValidateBySV(r),
-                    r => BitConverter.GetBytes(this.GetCommandValue(r, isSVType: true)),
-                    r => this.GetCellValue((decimal)BitConverter.ToInt16(r, 0), isSVType: true)
+                    r => BitConverter.GetBytes(this.GetCommandValue(r, isValidSVPoint: true)),
+                    r => this.GetCellValue((decimal)BitConverter.ToInt16(r, 0), isValidSVPoint: true)
                 )
                 {
                     DefaultValue = 0
