@@ -105,18 +105,31 @@ namespace ArcHost
         {
             var device = factory.GetSupportedDevices().First().Key;
             IWizard wizard = factory.GetWizard(device);
-            using (var form = new Form { Text = "Wizard " + device, AutoSize = true })
-            {
-                var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true };
-                panel.Controls.AddRange((code == null ? wizard.GetEditors() : wizard.GetEditors(code)).ToArray());
-                form.Controls.Add(panel);
-                wizard.ValueChanged += (sender, e) => Console.WriteLine("code: " + wizard.CreateCode());
-                form.FormClosed += (sender, e) => Console.WriteLine("code at close: " + wizard.CreateCode());
-                Console.WriteLine("code: " + wizard.CreateCode());
-                Application.Run(form);
-            }
-
+            wizard.ValueChanged += (sender, e) => Console.WriteLine("code: " + wizard.CreateCode());
+            Console.WriteLine("code: " + wizard.CreateCode());
+            ShowDialog("Wizard " + device, code == null ? wizard.GetEditors() : wizard.GetEditors(code));
+            Console.WriteLine("code at close: " + wizard.CreateCode());
             return 0;
+        }
+
+        /// <summary>
+        /// コントロールを OK・Cancel ボタン（Enter・Esc キー）のあるウィンドウで表示します。
+        /// </summary>
+        private static DialogResult ShowDialog(string title, IEnumerable<Control> controls)
+        {
+            using (var form = new Form { Text = title, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
+            {
+                var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+                panel.Controls.AddRange(controls.ToArray());
+                panel.Controls.Add(ok);
+                panel.Controls.Add(cancel);
+                form.Controls.Add(panel);
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog();
+            }
         }
 
         private static int Tree(IDeviceFactory factory, string code)
