@@ -24,7 +24,7 @@ namespace ArcHost
     /// <summary>
     /// ホストのコマンドを実行します。
     /// </summary>
-    public static class Program
+    public static partial class Program
     {
         private const string Usage =
 @"ArcHost COMMAND ...   (LINK = tcp:HOST:PORT | serial:PORT[:BAUD[:rtu|ascii]] | usb:ADDRESS; --slave N, default 1)
@@ -66,6 +66,14 @@ namespace ArcHost
                     case "validate": return Validate(factory, list[1]);
                     case "wizard": return Wizard(factory, list.Count > 1 ? list[1] : null);
                     case "tree": return Tree(factory, list[1]);
+                    case "scan": return Scan(factory, list[1], list.Count > 3 ? byte.Parse(list[2]) : (byte)1, list.Count > 3 ? byte.Parse(list[3]) : (byte)247);
+                    case "check": return Check(factory, list[1], list[2]);
+                    case "read": return Read(factory, list[1], list[2]);
+                    case "write": return Write(factory, list[1], list[2], list.Skip(3));
+                    case "edit": return Edit(factory, list[1], list[2], list[3]);
+                    case "csv": return Csv(factory, list[1], list.Count > 3 ? list[2] : null, list.Last());
+                    case "print": return Print(factory, list[1], list.Count > 3 ? list[2] : null, list.Last());
+                    case "record": return Record(factory, list[1], list[2], list.Count > 3 ? int.Parse(list[3]) : 1);
                 }
             }
             catch (CommErrorException ex)
@@ -152,7 +160,11 @@ namespace ArcHost
         private static IDevice CreateDevice(IDeviceFactory factory, string code)
         {
             IDevice device = factory.Create(code);
-            if (device == null)
+            if (device != null)
+            {
+                device.DisplayName = device.DeviceName;
+            }
+            else
             {
                 string message;
                 factory.ValidateCode(code, out message);

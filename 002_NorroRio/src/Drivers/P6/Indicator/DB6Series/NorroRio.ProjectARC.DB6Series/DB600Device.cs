@@ -261,8 +261,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     this.AnalogReadWriteFunction,
                     this.GetSVScaleEditer,
                     r => ValidateBySV(r),
-                    r => BitConverter.GetBytes(this.GetCommandValue(r, isValidSVPoint: true)),
-                    r => this.GetCellValue((decimal)BitConverter.ToInt16(r, 0), isValidSVPoint: true)
+                    r => this.ReverseCommand(BitConverter.GetBytes(this.GetCommandValue(r, isValidSVPoint: true))),
+                    r => this.GetCellValue((decimal)BitConverter.ToInt16(this.ReverseCommand(r), 0), isValidSVPoint: true)
                 )
                 {
                     DefaultValue = 0
@@ -274,8 +274,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     this.AnalogReadWriteFunction,
                     () => this.GetNumericEditor<Int16>(maxLength: 3, decimalPlaces: 0, maxValue: 999M),
                     r => ValidateScale(r, minValue: 0M, maxValue: 999M),
-                    r => BitConverter.GetBytes(r),
-                    r => BitConverter.ToInt16(r, 0)
+                    r => this.ReverseCommand(BitConverter.GetBytes(r)),
+                    r => BitConverter.ToInt16(this.ReverseCommand(r), 0)
                 )
                 {
                     DefaultValue = 0
@@ -287,8 +287,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     this.AnalogReadWriteFunction,
                     () => this.GetNumericEditor<Int16>(maxLength: 2, decimalPlaces: 0, maxValue: 59M),
                     r => ValidateScale(r, minValue: 0M, maxValue: 59M),
-                    r => BitConverter.GetBytes(r),
-                    r => BitConverter.ToInt16(r, 0)
+                    r => this.ReverseCommand(BitConverter.GetBytes(r)),
+                    r => BitConverter.ToInt16(this.ReverseCommand(r), 0)
                 )
                 {
                     DefaultValue = 0
