@@ -76,9 +76,9 @@ namespace ArcHost
                     case "record": return Record(factory, list[1], list[2], list.Count > 3 ? int.Parse(list[3]) : 1);
                 }
             }
-            catch (CommErrorException ex)
+            catch (Exception ex)
             {
-                Console.WriteLine("communication error: {0} ({1})", ex.Message, ex.ErrorType);
+                Console.WriteLine("error: {0}", ex.Message);
                 return 1;
             }
 
