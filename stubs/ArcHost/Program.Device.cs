@@ -203,8 +203,7 @@ namespace ArcHost
                 var editor = cell.CreateEditor();
                 Console.WriteLine("editor: {0}, value: {1}", editor.GetType().Name, GetText(cell, cell.GetValue()));
 
-                editor.HandleCreated += (sender, e) => SetEditorValue(editor, cell.GetValue());
-                if (ShowDialog(path, new[] { editor }) != DialogResult.OK)
+                if (ShowDialog(path, new[] { editor }, () => SetEditorValue(editor, cell.GetValue())) != DialogResult.OK)
                 {
                     return 1;
                 }
@@ -360,16 +359,23 @@ namespace ArcHost
         }
 
         /// <summary>
-        /// TABLE/ROW/COL（表・行・列の名前）のセルを探します。
+        /// TABLE/ROW/COL（表・行・列の名前）の、編集できるセルを探します。
         /// </summary>
         private static IConfigDataCell FindCell(ConfigDataSet dataSet, string path)
         {
             var names = path.Split('/');
             var table = GetTables(dataSet).First(r => r.Name == names[0]);
-            var cell = table[table.Cols[names[2]], table.Rows[names[1]]];
+            var row = table.Rows[names[1]];
+            var col = table.Cols[names[2]];
+            var cell = table[col, row];
             if (cell == null)
             {
                 throw new ArgumentException("no cell: " + path);
+            }
+
+            if (!row.AllowEditing || !col.AllowEditing)
+            {
+                throw new ArgumentException("not editable: " + path);
             }
 
             return cell;

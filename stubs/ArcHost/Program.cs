@@ -123,7 +123,7 @@ namespace ArcHost
         /// <summary>
         /// コントロールを OK・Cancel ボタン（Enter・Esc キー）のあるウィンドウで表示します。
         /// </summary>
-        private static DialogResult ShowDialog(string title, IEnumerable<Control> controls)
+        private static DialogResult ShowDialog(string title, IEnumerable<Control> controls, Action load = null)
         {
             using (var form = new Form { Text = title, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink })
             {
@@ -136,6 +136,7 @@ namespace ArcHost
                 form.Controls.Add(panel);
                 form.AcceptButton = ok;
                 form.CancelButton = cancel;
+                form.Load += (sender, e) => (load ?? (() => { }))();
                 return form.ShowDialog();
             }
         }

@@ -209,6 +209,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
             ThreeTreeNode inputNode = new ThreeTreeNode(Resources.DB600Device_TreeNode_InputParameter);
             inputNode.Item = this.GetInputParameterTable();
+            ConfigDataTable communicationTable = this.GetCommunicationParameterTable(); // GetProgramTable が _functionCell を使うので先に作る
 
             ThreeTreeNode tmpNodeChild = new ThreeTreeNode(Resources.DB600Device_TreeNode_ExecuteParameter);
             this._executeParameterTable = this.GetExecuteParameterTable();
@@ -342,7 +343,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 )
             {
                 tmpNode = new ThreeTreeNode(Resources.DB600Device_TreeNode_CommunicationParameter);
-                tmpNode.Item = this.GetCommunicationParameterTable();
+                tmpNode.Item = communicationTable;
                 rootNode.Nodes.Add(tmpNode);
             }
 

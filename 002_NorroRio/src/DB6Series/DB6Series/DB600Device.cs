@@ -273,8 +273,8 @@ namespace NorroRio.ProjectARC.DB6Series
                 table[ValueCol, BiasRow] = new ConfigDataCell<decimal>(
                                         40134,
                                         AnalogReadWriteFunction,
-                                        () => GetNumericEditor<decimal>(3, 1, -99.9M, -99.9M + 0.1M), 
-                                        r => ValidateScale(r, -99.9M, -99.9M + 0.1M) && _remoteInputType.HasRemoteInput(), 
+                                        () => GetNumericEditor<decimal>(3, 1, 99.9M, -99.9M), 
+                                        r => ValidateScale(r, -99.9M, 99.9M) && _remoteInputType.HasRemoteInput(), 
                                         r => ReverseCommand(BitConverter.GetBytes((short)(r * 10))), 
                                         r => (decimal)BitConverter.ToInt16(ReverseCommand(r), 0) / 10)
                 {

@@ -95,7 +95,7 @@ namespace NorroRio.ProjectARC.Controls.ProgramGraph
         /// </summary>
         public EndCellObjectEditor()
         {
-            this.Height = this._numeric.Height;
+            this.Size = new System.Drawing.Size(200, this._numeric.Height);
             this.Controls.Add(this._invalidCheck);
             this.Controls.Add(this._numeric);
             this._invalidCheck.CheckedChanged += (sender, e) => this._numeric.Enabled = !this._invalidCheck.Checked;

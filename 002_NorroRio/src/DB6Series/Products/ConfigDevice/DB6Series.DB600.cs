@@ -418,7 +418,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 {
                     if (type == FeedbackTuningMode.Start)
                     {
-                        if (_runningModeCell != null || (Int32)_runningModeCell.Value == 0)
+                        if (_runningModeCell != null && (Int32)_runningModeCell.Value == 0)
                         {
                             result = false;
                         }
