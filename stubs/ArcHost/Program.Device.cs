@@ -109,16 +109,11 @@ namespace ArcHost
 
         private static int Read(IDeviceFactory factory, string code, string link)
         {
-            IDevice device = CreateDevice(factory, code);
-            if (device == null)
+            IConfigure device;
+            var dataSet = GetData(factory, code, link, out device);
+            if (dataSet == null)
             {
                 return 1;
-            }
-
-            var dataSet = ((IConfigure)device).GetData();
-            using (var com = OpenLink(device, link))
-            {
-                Console.WriteLine("read: {0} cells", ReadAll(new DeviceIO(com, _slave), dataSet));
             }
 
             foreach (var node in dataSet.Nodes)
@@ -129,7 +124,7 @@ namespace ArcHost
             foreach (var table in GetTables(dataSet).OfType<ConfigDataProgramTable>().Where(r => r.GetDefaultStepInfos != null))
             {
                 var steps = table.GetDefaultStepInfos();
-                using (var com = OpenLink(device, link))
+                using (var com = OpenLink((IDevice)device, link))
                 {
                     new DeviceIO(com, _slave).Read(steps.Values.SelectMany(r => r));
                 }
@@ -145,20 +140,9 @@ namespace ArcHost
 
         private static int Write(IDeviceFactory factory, string code, string link, IEnumerable<string> assignments)
         {
-            IDevice device = CreateDevice(factory, code);
-            if (device == null)
+            return Change(factory, code, link, dataSet =>
             {
-                return 1;
-            }
-
-            var dataSet = ((IConfigure)device).GetData();
-            using (var com = OpenLink(device, link))
-            {
-                var io = new DeviceIO(com, _slave);
-                ReadAll(io, dataSet);
-                var before = GetAllCells(dataSet).ToDictionary(r => r, r => r.GetCommand());
-                var changed = new List<IConfigDataCell>();
-
+                var cells = new List<IConfigDataCell>();
                 foreach (var assignment in assignments)
                 {
                     var pair = assignment.Split(new[] { '=' }, 2);
@@ -166,26 +150,45 @@ namespace ArcHost
                     if (!cell.SetValue(ParseValue(cell, pair[1])))
                     {
                         Console.WriteLine("refused: {0} (the cell's rule does not accept it); nothing written", assignment);
-                        return 1;
+                        return null;
                     }
 
                     Console.WriteLine("set: {0} = {1}", pair[0], GetText(cell, cell.GetValue()));
-                    changed.Add(cell);
+                    cells.Add(cell);
                 }
 
-                // 設定したセルと、その変更で値が変わったセルを書き込む
-                changed = changed.Concat(GetChangedCells(before)).Distinct().ToList();
-                io.Write(changed);
-                foreach (var cell in changed)
-                {
-                    Console.WriteLine("written: {0} = {1}", cell.ReferenceCode, GetText(cell, cell.GetValue()));
-                }
-            }
-
-            return 0;
+                return cells;
+            });
         }
 
         private static int Edit(IDeviceFactory factory, string code, string link, string path)
+        {
+            return Change(factory, code, link, dataSet =>
+            {
+                var cell = FindCell(dataSet, path);
+                var editor = cell.CreateEditor();
+                Console.WriteLine("editor: {0}, value: {1}", editor.GetType().Name, GetText(cell, cell.GetValue()));
+                if (ShowDialog(path, new[] { editor }, () => SetEditorValue(editor, cell.GetValue())) != DialogResult.OK)
+                {
+                    return null;
+                }
+
+                object value = GetEditorValue(editor);
+                if (value == null || !cell.SetValue(value))
+                {
+                    Console.WriteLine("refused: {0} (the cell's rule does not accept it); nothing written", value ?? "(fixed cell)");
+                    return null;
+                }
+
+                return new[] { cell };
+            });
+        }
+
+        /// <summary>
+        /// 機器から読み込んだ設定データのセルを set で設定し、設定したセルと、その変更で値が変わったセルを書き込みます。
+        /// set が null を返したときは何も書き込みません。
+        /// </summary>
+        private static int Change(IDeviceFactory factory, string code, string link, Func<ConfigDataSet, IEnumerable<IConfigDataCell>> set)
         {
             IDevice device = CreateDevice(factory, code);
             if (device == null)
@@ -198,25 +201,19 @@ namespace ArcHost
             {
                 var io = new DeviceIO(com, _slave);
                 ReadAll(io, dataSet);
-                var cell = FindCell(dataSet, path);
                 var before = GetAllCells(dataSet).ToDictionary(r => r, r => r.GetCommand());
-                var editor = cell.CreateEditor();
-                Console.WriteLine("editor: {0}, value: {1}", editor.GetType().Name, GetText(cell, cell.GetValue()));
-
-                if (ShowDialog(path, new[] { editor }, () => SetEditorValue(editor, cell.GetValue())) != DialogResult.OK)
+                var cells = set(dataSet);
+                if (cells == null)
                 {
                     return 1;
                 }
 
-                object value = GetEditorValue(editor);
-                if (value == null || !cell.SetValue(value))
+                var changed = cells.Concat(before.Where(r => !r.Value.SequenceEqual(r.Key.GetCommand())).Select(r => r.Key)).Distinct().ToList();
+                io.Write(changed);
+                foreach (var cell in changed)
                 {
-                    Console.WriteLine("refused: {0} (the cell's rule does not accept it); nothing written", value ?? "(fixed cell)");
-                    return 1;
+                    Console.WriteLine("written: {0} = {1}", cell.ReferenceCode, GetText(cell, cell.GetValue()));
                 }
-
-                io.Write(new[] { cell }.Concat(GetChangedCells(before)));
-                Console.WriteLine("written: {0} = {1}", path, GetText(cell, cell.GetValue()));
             }
 
             return 0;
@@ -351,11 +348,6 @@ namespace ArcHost
             var dependencies = tables.Where(r => r.ExistCells != null).SelectMany(r => r.ExistCells());
             var cells = tables.SelectMany(table => table.Rows.List.SelectMany(row => table.Cols.List.Select(col => table[col, row])));
             return dependencies.Concat(cells).Where(r => r != null).Distinct();
-        }
-
-        private static IEnumerable<IConfigDataCell> GetChangedCells(Dictionary<IConfigDataCell, byte[]> before)
-        {
-            return before.Where(r => !r.Value.SequenceEqual(r.Key.GetCommand())).Select(r => r.Key);
         }
 
         /// <summary>

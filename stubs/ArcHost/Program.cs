@@ -1,23 +1,14 @@
 // ProjectARC（設定ソフトウェア本体）の代わりとなるホストです。ProjectARC がするとおりに DB6 シリーズのプラグインを
 // DB6SeriesDeviceFactory から読み込み、ウィザード・設定データ・通信・記録・CSV・印刷を実行します。
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.Globalization;
-using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using NorroRio.Communication;
-using NorroRio.Communication.Protocol;
 using NorroRio.ProjectARC;
 using NorroRio.ProjectARC.Configure;
 using NorroRio.ProjectARC.Configure.ConfigDataSet;
-using NorroRio.ProjectARC.Controls.ProgramGraph;
 using NorroRio.ProjectARC.DB6Series;
-using NorroRio.ProjectARC.Operation.Communication;
-using NorroRio.ProjectARC.Recorder;
 
 namespace ArcHost
 {

@@ -54,11 +54,6 @@ namespace NorroRio.ProjectARC.Configure.ConfigDataSet
         object GetDefaultValue();
 
         /// <summary>
-        /// 変更の前の値（規則の評価中は、いま変えようとしている値）を取得します。まだ設定されていなければ null です。
-        /// </summary>
-        object GetBeforeValue();
-
-        /// <summary>
         /// 値から書き込みコマンドのデータを作成します。
         /// </summary>
         byte[] GetCommand();
