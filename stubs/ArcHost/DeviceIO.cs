@@ -14,6 +14,8 @@ namespace ArcHost
     {
         private readonly ICommunication _com;
         private readonly byte _slave;
+        private static readonly IConfigDataCell[] NoSelectors = new IConfigDataCell[0];
+        private readonly Dictionary<IConfigDataCell, IConfigDataCell[]> _selectors = new Dictionary<IConfigDataCell, IConfigDataCell[]>();
 
         /// <summary>
         /// 読み書きを初期化します。
@@ -27,29 +29,64 @@ namespace ArcHost
         }
 
         /// <summary>
-        /// 読み込みのファンクションを持つセルを、並びの順に機器から読み込んで値にします。
+        /// プログラムの表のセルを、読み書きの前にその表のパターン番号のセルを書き込むようにします。
+        /// steps の各ステップのセルは、さらにそのステップの最初のセル（ステップ番号）を書き込んでから読み書きします。
+        /// </summary>
+        /// <param name="table">パターン番号のセルを持つプログラムの表。</param>
+        /// <param name="steps">ステップ番号ごとのセル。ないときは null。</param>
+        public void Select(ConfigDataProgramTable table, Dictionary<short, IEnumerable<IConfigDataCell>> steps)
+        {
+            var pattern = new[] { table.PatternCell };
+            foreach (var cell in table.Rows.List.SelectMany(row => table.Cols.List.Select(col => table[col, row])).Where(r => r != null))
+            {
+                this._selectors[cell] = pattern;
+            }
+
+            foreach (var step in steps ?? new Dictionary<short, IEnumerable<IConfigDataCell>>())
+            {
+                var selectors = new[] { table.PatternCell, step.Value.First() };
+                foreach (var cell in step.Value.Skip(1))
+                {
+                    this._selectors[cell] = selectors;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 読み込みのファンクションを持つセルを機器から読み込み、並びの順に値にします。
+        /// Select したセルは、パターン・ステップを選ぶセルを書き込んでから読み込みます。
         /// </summary>
         /// <returns>読み込んだセルの数。</returns>
         public int Read(IEnumerable<IConfigDataCell> cells)
         {
             var readable = cells.Where(r => r != null && r.ReferenceCode >= 0 && r.Functions.Any(f => f.IsReadFunction())).Distinct().ToList();
-            var datas = new Dictionary<Tuple<DeviceFunction, int>, byte[]>();
+            var datas = new Dictionary<IConfigDataCell, byte[]>();
 
-            foreach (var group in readable.GroupBy(r => r.Functions.First(f => f.IsReadFunction())))
+            foreach (var window in readable.GroupBy(this.GetSelectors))
             {
-                var codes = group.Select(r => r.ReferenceCode).Distinct().Select(r => new CommandCode(r, new byte[0]));
-                foreach (var command in CommandBuilder.CreateCommand(this._slave, group.Key, codes))
+                this.WriteCells(window.Key);
+                foreach (var group in window.GroupBy(r => r.Functions.First(f => f.IsReadFunction())))
                 {
-                    foreach (var data in this.ReadCommand(group.Key, command))
+                    var received = new Dictionary<int, byte[]>();
+                    var codes = group.Select(r => r.ReferenceCode).Distinct().Select(r => new CommandCode(r, new byte[0]));
+                    foreach (var command in CommandBuilder.CreateCommand(this._slave, group.Key, codes))
                     {
-                        datas[Tuple.Create(group.Key, data.Key)] = data.Value;
+                        foreach (var data in this.ReadCommand(group.Key, command))
+                        {
+                            received[data.Key] = data.Value;
+                        }
+                    }
+
+                    foreach (var cell in group)
+                    {
+                        datas[cell] = received[cell.ReferenceCode];
                     }
                 }
             }
 
             foreach (var cell in readable)
             {
-                cell.SetCommand(datas[Tuple.Create(cell.Functions.First(f => f.IsReadFunction()), cell.ReferenceCode)]);
+                cell.SetCommand(datas[cell]);
             }
 
             return readable.Count;
@@ -65,9 +102,27 @@ namespace ArcHost
         }
 
         /// <summary>
-        /// セルの値を機器に書き込みます。複数書き込みのファンクションを持つセルはまとめて書き込みます。
+        /// セルの値を機器に書き込みます。Select したセルは、パターン・ステップを選ぶセルを書き込んでから書き込みます。
         /// </summary>
         public void Write(IEnumerable<IConfigDataCell> cells)
+        {
+            foreach (var window in cells.GroupBy(this.GetSelectors))
+            {
+                this.WriteCells(window.Key);
+                this.WriteCells(window);
+            }
+        }
+
+        private IConfigDataCell[] GetSelectors(IConfigDataCell cell)
+        {
+            IConfigDataCell[] selectors;
+            return this._selectors.TryGetValue(cell, out selectors) ? selectors : NoSelectors;
+        }
+
+        /// <summary>
+        /// セルの値を機器に書き込みます。複数書き込みのファンクションを持つセルはまとめて書き込みます。
+        /// </summary>
+        private void WriteCells(IEnumerable<IConfigDataCell> cells)
         {
             var writable = cells.Where(r => r.ReferenceCode >= 0 && r.Functions.Any(f => f.IsWriteFunction()))
                                 .GroupBy(r => r.ReferenceCode).Select(r => r.Last());

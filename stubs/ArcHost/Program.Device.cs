@@ -126,7 +126,9 @@ namespace ArcHost
                 var steps = table.GetDefaultStepInfos();
                 using (var com = OpenLink((IDevice)device, link))
                 {
-                    new DeviceIO(com, _slave).Read(steps.Values.SelectMany(r => r));
+                    var io = new DeviceIO(com, _slave);
+                    io.Select(table, steps);
+                    io.Read(steps.Values.SelectMany(r => r));
                 }
 
                 foreach (var step in steps)
@@ -209,6 +211,7 @@ namespace ArcHost
                 }
 
                 var changed = cells.Concat(before.Where(r => !r.Value.SequenceEqual(r.Key.GetCommand())).Select(r => r.Key)).Distinct().ToList();
+                SelectPrograms(io, dataSet);
                 io.Write(changed);
                 foreach (var cell in changed)
                 {
@@ -330,8 +333,20 @@ namespace ArcHost
                     return count;
                 }
 
+                SelectPrograms(io, dataSet);
                 count += io.Read(cells);
                 done.UnionWith(cells);
+            }
+        }
+
+        /// <summary>
+        /// プログラムの表のセルを、その表のパターン（ステップの表ではさらにステップ）を選んでから読み書きするようにします。
+        /// </summary>
+        private static void SelectPrograms(DeviceIO io, ConfigDataSet dataSet)
+        {
+            foreach (var table in GetTables(dataSet).OfType<ConfigDataProgramTable>().Where(r => r.PatternCell != null))
+            {
+                io.Select(table, table.isStepsTable && table.GetStepInfos != null ? table.GetStepInfos() : null);
             }
         }
 

@@ -1,5 +1,6 @@
 // DB600 調節計 (デバイス) の代わりとなるスタブです。調節計のレジスタ・メモリを持ち、Modbus の要求に応答します。
 using System;
+using System.Collections.Generic;
 using System.Text;
 
 namespace NorroRio.DB600Simulator
@@ -38,6 +39,36 @@ namespace NorroRio.DB600Simulator
         /// 例外コード：不正なデータ
         /// </summary>
         public const byte IllegalDataValue = 0x03;
+
+        /// <summary>
+        /// パターン No. (49003) の保持レジスタの位置
+        /// </summary>
+        private const int PatternOffset = 49003 - 40001;
+
+        /// <summary>
+        /// ステップ No. (49004) の保持レジスタの位置
+        /// </summary>
+        private const int StepOffset = 49004 - 40001;
+
+        /// <summary>
+        /// ステップの設定 (49005～49010) の保持レジスタの位置
+        /// </summary>
+        private const int StepSettingOffset = 49005 - 40001;
+
+        /// <summary>
+        /// パターンの設定 (49040～49045) の保持レジスタの位置
+        /// </summary>
+        private const int PatternSettingOffset = 49040 - 40001;
+
+        /// <summary>
+        /// パターン・ステップの設定のレジスタ数
+        /// </summary>
+        private const int BankSize = 6;
+
+        /// <summary>
+        /// パターンごと・パターンとステップごとの設定 (キー: "P{パターン No.}"、"P{パターン No.}S{ステップ No.}")
+        /// </summary>
+        private readonly Dictionary<string, short[]> banks = new Dictionary<string, short[]>();
 
         /// <summary>
         /// コイル (0xxxx)
@@ -111,7 +142,7 @@ namespace NorroRio.DB600Simulator
                     this.inputRegisters[offset] = value;
                     break;
                 case 4:
-                    this.holdingRegisters[offset] = value;
+                    this.SetHoldingRegister(offset, value);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("reference", reference, "no such reference number");
@@ -261,7 +292,7 @@ namespace NorroRio.DB600Simulator
                 return CreateException(request, IllegalDataAddress);
             }
 
-            this.holdingRegisters[address] = (short)GetWord(request, 4);
+            this.SetHoldingRegister(address, (short)GetWord(request, 4));
 
             return CopyHead(request, 6);
         }
@@ -320,10 +351,60 @@ namespace NorroRio.DB600Simulator
 
             for (int i = 0; i < count; i++)
             {
-                this.holdingRegisters[address + i] = (short)GetWord(request, 7 + 2 * i);
+                this.SetHoldingRegister(address + i, (short)GetWord(request, 7 + 2 * i));
             }
 
             return CopyHead(request, 6);
+        }
+
+        /// <summary>
+        /// 保持レジスタを書き込む。パターン No.・ステップ No. が変わると、パターン・ステップの設定をそのパターン・ステップのものに入れ替える。
+        /// </summary>
+        private void SetHoldingRegister(int offset, short value)
+        {
+            bool isSelect = offset == PatternOffset || offset == StepOffset;
+            if (isSelect)
+            {
+                this.Bank(false);
+            }
+
+            this.holdingRegisters[offset] = value;
+
+            if (isSelect)
+            {
+                this.Bank(true);
+            }
+        }
+
+        /// <summary>
+        /// いまのパターン No.・ステップ No. の設定をしまう (load: 出す)。
+        /// </summary>
+        private void Bank(bool load)
+        {
+            string pattern = "P" + this.holdingRegisters[PatternOffset];
+            this.Bank(pattern, PatternSettingOffset, load);
+            this.Bank(pattern + "S" + this.holdingRegisters[StepOffset], StepSettingOffset, load);
+        }
+
+        /// <summary>
+        /// キーの設定を保持レジスタの位置からしまう (load: 位置に出す)。はじめての設定は 0。
+        /// </summary>
+        private void Bank(string key, int offset, bool load)
+        {
+            short[] bank;
+            if (!this.banks.TryGetValue(key, out bank))
+            {
+                bank = this.banks[key] = new short[BankSize];
+            }
+
+            if (load)
+            {
+                Array.Copy(bank, 0, this.holdingRegisters, offset, BankSize);
+            }
+            else
+            {
+                Array.Copy(this.holdingRegisters, offset, bank, 0, BankSize);
+            }
         }
 
         /// <summary>

@@ -78,8 +78,14 @@ namespace NorroRio.Tests
             using (var device = StandIns.Tcp())
             {
                 string link = StandIns.Model + " " + device.Link;
-                StandIns.Host("write " + link + " Pattern1/StepCount/Value=1 Pattern1Step/SV/Step1=25.0 Pattern1Step/HourOrMinite/Step1=3 Pattern1Step/MiniteOrSecond/Step1=30");
-                Assert.Contains("Pattern1Step default step 1: 1 | 0 | 25 | 3 | 30", StandIns.Host("read " + link));
+                StandIns.Host("write " + link + " Pattern1/StepCount/Value=2 Pattern1Step/SV/Step1=25.0 Pattern1Step/HourOrMinite/Step1=3 Pattern1Step/MiniteOrSecond/Step1=30"
+                              + " Pattern1Step/SV/Step2=12.5 Pattern2/StepCount/Value=1 Pattern2Step/SV/Step1=40.0 Pattern2Step/HourOrMinite/Step1=7");
+                string output = StandIns.Host("read " + link);
+                Assert.Contains("Pattern1Step default step 1: 1 | 0 | 25 | 3 | 30", output);
+                Assert.Contains("Pattern1Step default step 2: 2 | 0 | 12.5 | 0 | 0", output);
+                Assert.Contains("Pattern2Step default step 1: 1 | 0 | 40 | 7 | 0", output);
+                Assert.DoesNotContain("Pattern2Step default step 2", output);
+                Assert.DoesNotContain("Pattern3Step default step", output);
             }
         }
 
