@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using NorroRio.Communication;
+using NorroRio.Communication.Extentions;
 using Xunit;
 
 namespace NorroRio.Tests
@@ -77,6 +78,26 @@ namespace NorroRio.Tests
             Assert.Equal(2, frames.Count);
             Assert.Equal(Hex.Bytes("01 10 00 09 00 03 06 00 01 00 02 FF FF"), frames[0]);
             Assert.Equal(Hex.Bytes("01 10 00 13 00 01 02 12 34"), frames[1]);
+        }
+
+        [Fact]
+        public void ParamWrite_CarriesCountByteCountAndFourBytesAPerParameter()
+        {
+            var commands = new[]
+            {
+                Code(70002, 0x00, 0x00, 0x00, 0x02),
+                Code(70001, 0x12, 0x34, 0x56, 0x78),
+            };
+
+            var frames = CommandBuilder.CreateCommand(1, DeviceFunction.MultiParamWrite, commands).ToList();
+
+            Assert.Equal(Hex.Bytes("01 52 00 00 00 02 08 12 34 56 78 00 00 00 02"), Assert.Single(frames));
+        }
+
+        [Fact]
+        public void Differences_OfNothing_IsNothing()
+        {
+            Assert.Empty(new int[0].Differences());
         }
 
         [Fact]

@@ -152,11 +152,23 @@ namespace NorroRio.ProjectARC.Operation.Communication
                 throw new Exception(Resources.Communication_FailedSendPortConnect);
             }
 
+            if (hSendPipe.Equals(INVALID_HANDLE))
+            {
+                UsbClose();
+                throw new Exception(Resources.Communication_FailedSendPortConnect);
+            }
+
             if (hReceivePipe.Equals(INVALID_HANDLE))
             {
                 hReceivePipe = OpenPipe(hUsbPort, 0x01); // Receive Port   
             }
             else if (!ResetPipe(hReceivePipe))
+            {
+                UsbClose();
+                throw new Exception(Resources.Communication_FailedRecivePortConnect);
+            }
+
+            if (hReceivePipe.Equals(INVALID_HANDLE))
             {
                 UsbClose();
                 throw new Exception(Resources.Communication_FailedRecivePortConnect);
@@ -311,11 +323,17 @@ namespace NorroRio.ProjectARC.Operation.Communication
                             hUsb = INVALID_HANDLE;
                         }
                     }
+                    else if (!hUsb.Equals(INVALID_HANDLE))
+                    {
+                        Cusbd_Close(hUsb);
+                        hUsb = INVALID_HANDLE;
+                    }
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                throw new Exception(Resources.Communication_FailedUSBConnect, ex);
             }
 
             return hUsb;

@@ -133,6 +133,8 @@ namespace NorroRio.Communication
             {
                 case DeviceFunction.MultiAnalogWrite:
                 case DeviceFunction.MultiAnalogWriteExtension:
+                case DeviceFunction.ParamConfigWrite:
+                case DeviceFunction.MultiParamWrite:
                     builder = CreateMultiAnalogWriteCommand;
                     break;
 

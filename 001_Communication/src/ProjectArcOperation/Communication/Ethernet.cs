@@ -93,7 +93,15 @@ namespace NorroRio.ProjectARC.Operation.Communication
                 throw new CommErrorException(CommErrorType.Timeout);                
             }
 
-            _tcpClient.EndConnect(result);
+            try
+            {
+                _tcpClient.EndConnect(result);
+            }
+            catch
+            {
+                this.Close();
+                throw;
+            }
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace NorroRio.Communication.Extentions
         public static IEnumerable<Tuple<T, int>> Differences<T>(this IEnumerable<T> seq, Func<T, int> funcGetInt)
         {
             var first = seq.FirstOrDefault();
-            if (first == null) yield break;
+            if (!seq.Any()) yield break;
 
             int preValue;
             foreach (var value in seq.Skip(1))

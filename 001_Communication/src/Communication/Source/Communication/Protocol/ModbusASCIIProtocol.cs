@@ -119,7 +119,7 @@ namespace NorroRio.Communication.Protocol
 
             string text = ConvertToText(command);
 
-            var hex = (text.Substring(1, text.Length - 2)).ToCharArray();
+            var hex = (text.Length < 2 ? string.Empty : text.Substring(1, text.Length - 2)).ToCharArray();
 
             for (int i = 0; i + 1 < hex.Length; i += 2)
             {
