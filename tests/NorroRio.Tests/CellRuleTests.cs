@@ -62,14 +62,20 @@ namespace NorroRio.Tests
             var data = GetData(ProgramModel);
             var point = Cell(data, "InputParameterTable", "SVPoint");
             var svMax = Cell(data, "InputParameterTable", "SVLimitMax");
+            var compensation = Cell(data, "EightKindsParameter", "ActTempCompensation", "Value8");
 
             Assert.False(point.SetValue((short)2));
 
             Assert.True(Cell(data, "InputParameterTable", "Range").SetValue(RangeKind.DC5V));
             Assert.Equal(5M, Cell(data, "InputParameterTable", "RangeSpan").GetValue());
+            compensation.SetCommand(Register(50));
             Assert.True(point.SetValue((short)2));
             Assert.Equal("F2", svMax.DisplayFormat);
             Assert.Equal(137M, svMax.GetValue());
+
+            // プログラムありの実温度補正も、機器のレジスタ値 (50) のまま小数点位置だけが変わる
+            Assert.Equal(0.5M, compensation.GetValue());
+            Assert.Equal(Register(50), compensation.GetCommand());
         }
 
         [Fact]

@@ -108,6 +108,7 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 //stepInfos输入列表
                 short stepCount = BitConverter.ToInt16(rmd.Reverse().ToArray(), 0);
+                _pattern2Table.GetDefaultStepInfos = null;
                 _pattern2Table.GetDefaultStepInfos += () => GetDefaultStepInfos(stepCount);
             };
             table[col2, row2] = _pattern2StepCountCell;
@@ -170,7 +171,7 @@ namespace NorroRio.ProjectARC.DB6Series
             txt.StepCell = new ConfigDataCell<short>(49004, AnalogReadWriteFunction,
                 () => new Label(),
                 r => true,
-                r => BitConverter.GetBytes(0),
+                r => BitConverter.GetBytes((short)0),
                 r => 0)
             { DefaultValue = 0 };
 

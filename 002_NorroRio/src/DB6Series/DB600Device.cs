@@ -128,7 +128,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 try
                 {
                     var displaytValue = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
-                    var dispToPointDif = displaytValue - updatePoint.Value;
+                    var dispToPointDif = displaytValue - (updatePoint ?? 1);
 
                     var powDif = Math.Pow(10, Math.Abs(dispToPointDif));
                     var targetValue = new decimal(0);

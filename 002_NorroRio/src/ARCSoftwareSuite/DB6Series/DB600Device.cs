@@ -112,6 +112,7 @@ namespace NorroRio.ProjectARC.DB6Series
             table.StepChanged += (rmd) =>
             {
                 var stepCount = BitConverter.ToInt16(rmd.Reverse().ToArray(), 0);
+                _pattern3Table.GetDefaultStepInfos = null;
                 _pattern3Table.GetDefaultStepInfos +=
                     () => GetDefaultStepInfos(stepCount);
             };

@@ -139,56 +139,72 @@ namespace NorroRio.ProjectARC.DB6Series
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value2Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40268, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value3Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40318, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value4Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40368, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value5Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40418, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value6Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40468, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value7Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40518, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
 	
 				table[Value8Col, RealTempCompensationRow] = new ConfigDataCell<decimal>(40568, AnalogReadWriteFunction,
 															() => { return GetActTempCompEditer(); },
 															(r) => { return ValidateScale(r, 0, GetCellValue(30000, true))
 																	 && !(RunningMode.Fix == _runningModeCell.Value); },
 															(r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
-															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0 };
+															(r) => { return GetCellValue((decimal)(BitConverter.ToInt16(ReverseCommand(r), 0)), true); }) { DefaultValue = 0, DisplayFormat = "F1" };
+
+				_svPointCell.ValueChanged += delegate(Object sender, System.EventArgs e)
+				{
+					IConfigDataCell cell = sender as IConfigDataCell;
+					if (null != cell)
+					{
+						UpdateCellValue_FromSvPoint(table[Value1Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value2Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value3Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value4Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value5Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value6Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value7Col, RealTempCompensationRow], cell);
+						UpdateCellValue_FromSvPoint(table[Value8Col, RealTempCompensationRow], cell);
+					}
+				};
 		    }
 			   
 			table[Value1Col, SVValueRow] = new ConfigDataCell<decimal>(40201 , AnalogReadWriteFunction,

@@ -137,6 +137,7 @@ namespace NorroRio.ProjectARC.DB6Series
             table.StepChanged += (rmd) =>
             {
                 var stepCount = BitConverter.ToInt16(rmd.Reverse().ToArray(), 0);
+                this._pattern4Table.GetDefaultStepInfos = null;
                 this._pattern4Table.GetDefaultStepInfos += () => { return this.GetDefaultStepInfos(stepCount); };
             };
 
@@ -217,7 +218,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 AnalogReadWriteFunction,
                 () => { return new Label(); },
                  r => { return true; },
-                 r => BitConverter.GetBytes(0),
+                 r => BitConverter.GetBytes((short)0),
                  r => 0)
             {
                 DefaultValue = (short)0

@@ -352,7 +352,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 this.AnalogReadWriteFunction,
                 () => new Label(),
                 r => true,
-                r => BitConverter.GetBytes(0),
+                r => BitConverter.GetBytes((Int16)0),
                 r => 0
             )
             {

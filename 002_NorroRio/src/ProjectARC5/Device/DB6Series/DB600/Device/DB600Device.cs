@@ -195,6 +195,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     alarmKindName += "CONST";
                     alarmKindDescription += Resources.DB600Device_AlarmInfo_ProgramOperation_SVConst;
                     break;
+                case 0:
+                    break;
                 default:
                     return Recorder.Recording.AlarmInfo.Unknown;
             }
