@@ -81,7 +81,7 @@ namespace NorroRio.Tests
         }
 
         [Fact]
-        public void ParamWrite_CarriesCountByteCountAndFourBytesAPerParameter()
+        public void ParamWrite_CarriesCountByteCountAndFourBytesPerParameter()
         {
             var commands = new[]
             {
