@@ -1,5 +1,4 @@
 using System;
-using Properties = NorroRio.Communication.Properties;
 
 namespace NorroRio.Communication
 {

@@ -164,7 +164,6 @@ namespace NorroRio.Communication
         {
             // perform
             Int32 count = commands.Count();
-            Int32 length = func.GetDataLength();
             Byte[] command = new Byte[6];
 
             // Slave

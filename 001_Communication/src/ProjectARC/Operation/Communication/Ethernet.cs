@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PortableStopwatch = System.Diagnostics.Stopwatch;
+using System.Diagnostics;
 using System.Net.Sockets;
 using NorroRio.Communication;
 using NorroRio.Communication.Protocol;
@@ -136,8 +136,8 @@ namespace NorroRio.ProjectARC.Operation.Communication
         /// <returns>読み込んだバイト列</returns>
         public byte[] Read(int length)
         {
-            PortableStopwatch stopwatch = new PortableStopwatch();
-            PortableStopwatch intervalTimer = new PortableStopwatch();
+            Stopwatch stopwatch = new Stopwatch();
+            Stopwatch intervalTimer = new Stopwatch();
             int waitTime = this.Protocol.WaitTime;
             
             List<byte> readData = new List<byte>();
