@@ -17,7 +17,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 result += string.Format(Properties.Resources.DB600Device_DeviceModelHeaderFormat, ModelCode, Environment.NewLine);
                 result += Environment.NewLine;
                 // その他パラメータ
-                var nodStatus = 0;
+                var nodeIndex = 0;
                 var rootNode = dataSet.Nodes.ElementAt(0) as ThreeTreeNode;
                 result += string.Format("{0},{1},{2}{3}",
                    Properties.Resources.DB600Device_Print_ColumnHeader1Name,
@@ -25,131 +25,131 @@ namespace NorroRio.ProjectARC.DB6Series
                    Properties.Resources.DB600Device_Print_ColumnHeader3Name,
                    Environment.NewLine);
                 // ユーザパラメータ
-                result += GetParameterCsv(rootNode, nodStatus, Properties.Resources.DB600Device_Print_RowHeader1Name, 1,
+                result += GetParameterCsv(rootNode, nodeIndex, Properties.Resources.DB600Device_Print_RowHeader1Name, 1,
                     (r) => r.Contains(Properties.Resources.DB600Device_Print_ReplaceText_1) ? Properties.Resources.DB600Device_Print_ReplaceText_2 : r,
                     ConvertDetailToEmpty);
-                nodStatus++;
+                nodeIndex++;
                 // 制御パラメータ1
-                result += GetParameterCsv(rootNode, nodStatus, "MODE0", 1,
+                result += GetParameterCsv(rootNode, nodeIndex, "MODE0", 1,
                     (r) => r,
                     ConvertDetailToEmpty);
-                nodStatus++;
+                nodeIndex++;
                 // 制御パラメータ2
-                result += GetParameterCsv(rootNode, nodStatus, "MODE1", 1,
+                result += GetParameterCsv(rootNode, nodeIndex, "MODE1", 1,
                     (r) => r,
                     ConvertDetailToEmpty);
-                nodStatus++;
+                nodeIndex++;
                 // プログラムパラメータ
                 if (_programType == ProgramType.Enable)
                 {
-                    var prgParamNode = rootNode.Nodes[nodStatus] as ThreeTreeNode;
-                    var soakAndRampNode = prgParamNode.Nodes[1] as ThreeTreeNode;
-                    var intervalOutputNode = prgParamNode.Nodes[2] as ThreeTreeNode;
-                    var eventPointNode = prgParamNode.Nodes[3] as ThreeTreeNode;
-                    var patternNode = prgParamNode.Nodes[4] as ThreeTreeNode;
+                    var prgParamNode = rootNode.Nodes[nodeIndex] as ThreeTreeNode;
+                    var pattern1Node = prgParamNode.Nodes[1] as ThreeTreeNode;
+                    var pattern2Node = prgParamNode.Nodes[2] as ThreeTreeNode;
+                    var pattern3Node = prgParamNode.Nodes[3] as ThreeTreeNode;
+                    var pattern4Node = prgParamNode.Nodes[4] as ThreeTreeNode;
 
                     result += GetParameterCsv(prgParamNode, 0, "MODE2", 1,
                        (r) => r,
                        ConvertDetailToEmpty);
-                    result += GetParameterCsv(soakAndRampNode, 0, String.Empty, 1,
+                    result += GetParameterCsv(pattern1Node, 0, String.Empty, 1,
                        (r) => string.Format(Properties.Resources.DB600Device_Print_JoinFormat_10, r),
                        ConvertDetailToEmpty);
                     for (var colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        result += GetParameterCsv(soakAndRampNode, 1, String.Empty, colIndex,
+                        result += GetParameterCsv(pattern1Node, 1, String.Empty, colIndex,
                            (r) => r,
                            ConvertDetailToEmpty);
                     }
-                    result += GetParameterCsv(intervalOutputNode, 0, String.Empty, 1,
+                    result += GetParameterCsv(pattern2Node, 0, String.Empty, 1,
                        (r) => string.Format(Properties.Resources.DB600Device_Print_JoinFormat_8, r),
                        ConvertDetailToEmpty);
                     for (var colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        result += GetParameterCsv(intervalOutputNode, 1, String.Empty, colIndex,
+                        result += GetParameterCsv(pattern2Node, 1, String.Empty, colIndex,
                            (r) => r,
                            ConvertDetailToEmpty);
                     }
-                    result += GetParameterCsv(eventPointNode, 0, String.Empty, 1,
+                    result += GetParameterCsv(pattern3Node, 0, String.Empty, 1,
                         (r) => string.Format(Properties.Resources.DB600Device_Print_JoinFormat_6, r),
                         ConvertDetailToEmpty);
                     for (var colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        result += GetParameterCsv(eventPointNode, 1, String.Empty, colIndex,
+                        result += GetParameterCsv(pattern3Node, 1, String.Empty, colIndex,
                             (r) => r,
                             ConvertDetailToEmpty);
                     }
-                    result += GetParameterCsv(patternNode, 0, String.Empty, 1,
+                    result += GetParameterCsv(pattern4Node, 0, String.Empty, 1,
                         (r) => string.Format(Properties.Resources.DB600Device_Print_JoinFormat_4, r),
                         ConvertDetailToEmpty);
                     for (var colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        result += GetParameterCsv(patternNode, 1, String.Empty, colIndex,
+                        result += GetParameterCsv(pattern4Node, 1, String.Empty, colIndex,
                             (r) => r,
                             ConvertDetailToEmpty);
                     }
-                    nodStatus++;
+                    nodeIndex++;
                 }
-                // 通信パラメータ
+                // グループパラメータ
                 for (var colIndex = 1; colIndex <= 8; colIndex++)
                 {
                     var rowHeader = (colIndex == 1) ? "MODE3" : String.Empty;
-                    result += GetParameterCsv(rootNode, nodStatus, rowHeader, colIndex,
+                    result += GetParameterCsv(rootNode, nodeIndex, rowHeader, colIndex,
                         (r) => r,
                         ConvertDetailToEmpty);
                 }
-                nodStatus++;
+                nodeIndex++;
 
-                // ユーザ追加パラメータ
-                var userAddintParamNode = rootNode.Nodes[nodStatus] as ThreeTreeNode;
-                var userAddintParamData = userAddintParamNode.Item as IConfigDataTable;
+                // イベントパラメータ
+                var eventNode = rootNode.Nodes[nodeIndex] as ThreeTreeNode;
+                var eventTable = eventNode.Item as IConfigDataTable;
                 for (var colIndex = 1; colIndex <= 4; colIndex++)
                 {
                     var rowHeader = (colIndex == 1) ? "MODE4" : String.Empty;
-                    var colName = (userAddintParamData != null) ? userAddintParamData.Cols[colIndex].Caption : String.Empty;
-                    result += GetParameterCsv(rootNode, nodStatus, rowHeader, colIndex,
+                    var colName = (eventTable != null) ? eventTable.Cols[colIndex].Caption : String.Empty;
+                    result += GetParameterCsv(rootNode, nodeIndex, rowHeader, colIndex,
                         (r) => string.Format(Properties.Resources.DB600Device_Print_JoinFormat_1, colName, r),
                         ConvertDetailToEmpty);
                 }
 
-                nodStatus++;
-                result += GetParameterCsv(rootNode, nodStatus, "MODE5", 1,
+                nodeIndex++;
+                result += GetParameterCsv(rootNode, nodeIndex, "MODE5", 1,
                     (r) => (r.Contains(Properties.Resources.DB600Device_Print_KeyText_1))
                          ? Properties.Resources.DB600Device_Print_KeyText_1 : r,
                     ConvertDetailToEmpty);
-                nodStatus++;
-                result += GetParameterCsv(rootNode, nodStatus, "MODE6", 1,
+                nodeIndex++;
+                result += GetParameterCsv(rootNode, nodeIndex, "MODE6", 1,
                     (r) => r,
                     ConvertDetailToEmpty);
-                nodStatus++;
+                nodeIndex++;
                 if (_adjustment2 != AdjustmentOutputType.Non)
                 {
-                    result += GetParameterCsv(rootNode, nodStatus, "MODE7", 1,
+                    result += GetParameterCsv(rootNode, nodeIndex, "MODE7", 1,
                         (r) => r,
                         ConvertDetailToEmpty);
-                    nodStatus++;
+                    nodeIndex++;
                 }
                 if (_commInterfaceType != CommInterfaceType.Non &&
                     _commInterfaceType != CommInterfaceType.DI15 && _commInterfaceType != CommInterfaceType.EV59)
                 {
-                    result += GetParameterCsv(rootNode, nodStatus, "MODEa", 1,
+                    result += GetParameterCsv(rootNode, nodeIndex, "MODEa", 1,
                         ConvertCommPalamHeader,
                         ConvertDetailToEmpty);
-                    nodStatus++;
+                    nodeIndex++;
                 }
                 if (_transmissionOutputType != TransmissionOutputType.Non && _transmissionOutputType != TransmissionOutputType.Output2)
                 {
-                    result += GetParameterCsv(rootNode, nodStatus, "MODEb", 1,
+                    result += GetParameterCsv(rootNode, nodeIndex, "MODEb", 1,
                         (r) => r,
                         ConvertDetailToEmpty);
-                    nodStatus++;
+                    nodeIndex++;
 
                 }
                 if (_remoteInputType.HasRemoteInput() || _commInterfaceType.HasCommInterfase())
                 {
-                    result += GetParameterCsv(rootNode, nodStatus, "MODEc", 1,
+                    result += GetParameterCsv(rootNode, nodeIndex, "MODEc", 1,
                         (r) => r,
                         ConvertDetailToEmpty);
-                    nodStatus++;
+                    nodeIndex++;
                 }
                 if (_commInterfaceType == CommInterfaceType.DI15 ||
                    _commInterfaceType == CommInterfaceType.Serial422_Input5 ||
@@ -159,15 +159,15 @@ namespace NorroRio.ProjectARC.DB6Series
                    _remoteInputType == RemoteInputType.Signal0_1V_Input2 ||
                    _remoteInputType == RemoteInputType.Signal4_20mA_Input2)
                 {
-                    result += GetParameterCsv(rootNode, nodStatus, "MODEd", 1,
+                    result += GetParameterCsv(rootNode, nodeIndex, "MODEd", 1,
                         (r) => r,
                         ConvertDetailToEmpty);
-                    nodStatus++;
+                    nodeIndex++;
                 }
-                result += GetParameterCsv(rootNode, nodStatus, "MODEt", 1,
+                result += GetParameterCsv(rootNode, nodeIndex, "MODEt", 1,
                     (r) => r,
                     ConvertDetailToEmpty);
-                nodStatus++;
+                nodeIndex++;
             }
             return result;
         }
@@ -187,7 +187,7 @@ namespace NorroRio.ProjectARC.DB6Series
            Func<string, string> captionConverter, Func<string, string> valueConverter)
         {
             var result = String.Empty;
-            var isNode = false;
+            var isHeaderWritten = false;
             int rowIndex = 0;
             var node = baseNode.Nodes[nodeIndex] as ThreeTreeNode;
             var dataTable = node.Item as IConfigDataTable;
@@ -200,11 +200,11 @@ namespace NorroRio.ProjectARC.DB6Series
                         if (dataTable[columnIndex, rowIndex] != null)
                         {
                             result += string.Format("{0},{1},{2}{3}",
-                               (!isNode) ? headerTitle : String.Empty,
+                               (!isHeaderWritten) ? headerTitle : String.Empty,
                                captionConverter.Invoke(row.Caption),
                                valueConverter.Invoke(GetCellValueText(dataTable, rowIndex, columnIndex)),
                                Environment.NewLine);
-                            isNode = true;
+                            isHeaderWritten = true;
                         }
                     }
                 }

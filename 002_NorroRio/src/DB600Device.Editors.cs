@@ -55,18 +55,18 @@ namespace NorroRio.ProjectARC.DB6Series
         }
         protected Control GetRemoteShiftEditer()
         {
-            var sensorRevisionControl = new NumericCellEditor(typeof(decimal), 5, 2, true);
-            sensorRevisionControl.ValidateAction = ValidateRangeAction.Overwrite;
-            sensorRevisionControl.DecimalPlace = (_svPointCell.Value < 4) ? _svPointCell.Value + 1 : 4;
-            sensorRevisionControl.Maximum = GetCellValue(20000, sensorRevisionControl.DecimalPlace);
-            sensorRevisionControl.Minimum = GetCellValue(-19999, sensorRevisionControl.DecimalPlace);
+            var remoteShiftControl = new NumericCellEditor(typeof(decimal), 5, 2, true);
+            remoteShiftControl.ValidateAction = ValidateRangeAction.Overwrite;
+            remoteShiftControl.DecimalPlace = (_svPointCell.Value < 4) ? _svPointCell.Value + 1 : 4;
+            remoteShiftControl.Maximum = GetCellValue(20000, remoteShiftControl.DecimalPlace);
+            remoteShiftControl.Minimum = GetCellValue(-19999, remoteShiftControl.DecimalPlace);
             _svPointCell.ValueChanged += (sender, e) =>
             {
-                sensorRevisionControl.DecimalPlace = (_svPointCell.Value < 4) ? _svPointCell.Value + 1 : 4;
-                sensorRevisionControl.Maximum = GetCellValue(20000, sensorRevisionControl.DecimalPlace);
-                sensorRevisionControl.Minimum = GetCellValue(-19999, sensorRevisionControl.DecimalPlace);
+                remoteShiftControl.DecimalPlace = (_svPointCell.Value < 4) ? _svPointCell.Value + 1 : 4;
+                remoteShiftControl.Maximum = GetCellValue(20000, remoteShiftControl.DecimalPlace);
+                remoteShiftControl.Minimum = GetCellValue(-19999, remoteShiftControl.DecimalPlace);
             };
-            return sensorRevisionControl;
+            return remoteShiftControl;
         }
         private Control GetActTempCompEditer()
         {

@@ -49,12 +49,12 @@ namespace NorroRio.ProjectARC.DB6Series
 			{ };
 
             #region Column初始化
-            ConfigDataColumn Col1 = new ConfigDataColumn(table, "Header", true)
+            ConfigDataColumn HeaderCol = new ConfigDataColumn(table, "Header", true)
             {
                 Width = Resources.DB600Device_EightKindsParameter_Column1.ConvertTo<int>(),
                 Caption = ""
             };
-            table.Cols.Add(Col1);
+            table.Cols.Add(HeaderCol);
             ConfigDataColumn Value1Col = new ConfigDataColumn(table, "Value1", false)
             {
                 Width = Resources.DB600Device_EightKindsParameter_Column2.ConvertTo<int>(),

@@ -48,13 +48,13 @@ namespace NorroRio.ProjectARC.DB6Series
                     }
                 }
 
-                if (_runnningParameterTable != null)
+                if (_runningParameterTable != null)
                 {
-                    foreach (var row in _runnningParameterTable.Rows.List)
+                    foreach (var row in _runningParameterTable.Rows.List)
                     {
-                        foreach (var col in _runnningParameterTable.Cols.List)
+                        foreach (var col in _runningParameterTable.Cols.List)
                         {
-                            IConfigDataCell cell = _runnningParameterTable[col, row] as IConfigDataCell;
+                            IConfigDataCell cell = _runningParameterTable[col, row] as IConfigDataCell;
 
                             if (cell != null && 0 <= cell.ReferenceCode)
                                 list.Add(cell);

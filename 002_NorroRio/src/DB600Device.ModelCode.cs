@@ -38,19 +38,19 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 if (ModelCode.Length > 6 && model.Length > 6)
                 {
-                    var fixedModel001 = ModelCode.Substring(0, 4);
-                    var variantModel001 = ModelCode.Substring(4, 1);
-                    var fixedModel002 = ModelCode.Substring(5, ModelCode.Length - 5);
-                    var fixedModel003 = model.Substring(0, 4);
-                    var variantModel002 = model.Substring(4, 1);
-                    var fixedModel004 = model.Substring(5, model.Length - 5);
+                    var ownHead = ModelCode.Substring(0, 4);
+                    var ownAlgorithm = ModelCode.Substring(4, 1);
+                    var ownTail = ModelCode.Substring(5, ModelCode.Length - 5);
+                    var otherHead = model.Substring(0, 4);
+                    var otherAlgorithm = model.Substring(4, 1);
+                    var otherTail = model.Substring(5, model.Length - 5);
 
                     // 0 と 1 、Z と 2 は同一機種
-                    var eqVariantModel = (variantModel002 == "0" && variantModel001 == "1") ||
-                                         (variantModel002 == "Z" && variantModel001 == "2");
+                    var eqVariantModel = (otherAlgorithm == "0" && ownAlgorithm == "1") ||
+                                         (otherAlgorithm == "Z" && ownAlgorithm == "2");
 
                     // 機種の5桁目1,2は同じ機種として判定する
-                    result = fixedModel001 == fixedModel003 && eqVariantModel && fixedModel002 == fixedModel004;
+                    result = ownHead == otherHead && eqVariantModel && ownTail == otherTail;
                 }
             }
             return result;
@@ -68,9 +68,9 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 if (model.Length > 3)
                 {
-                    var header001 = ModelCode.Substring(0, 3);
-                    var header002 = model.Substring(0, 3);
-                    result = header001.Equals(header002, StringComparison.CurrentCultureIgnoreCase);
+                    var ownDeviceCode = ModelCode.Substring(0, 3);
+                    var otherDeviceCode = model.Substring(0, 3);
+                    result = ownDeviceCode.Equals(otherDeviceCode, StringComparison.CurrentCultureIgnoreCase);
                 }
             }
             return result;
@@ -127,8 +127,8 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 try
                 {
-                    var displaytValue = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
-                    var dispToPointDif = displaytValue - (updatePoint ?? 1);
+                    var displayPoint = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
+                    var dispToPointDif = displayPoint - (updatePoint ?? 1);
 
                     var powDif = Math.Pow(10, Math.Abs(dispToPointDif));
                     var targetValue = new decimal(0);
@@ -164,8 +164,8 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 try
                 {
-                    var displaytValue = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
-                    var dispToPointDif = displaytValue - decimalSize;
+                    var displayPoint = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
+                    var dispToPointDif = displayPoint - decimalSize;
 
                     var powDif = Math.Pow(10, Math.Abs(dispToPointDif));
                     var targetValue = new decimal(0);
@@ -197,8 +197,8 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 try
                 {
-                    var displaytValue = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
-                    var dispToPointDif = displaytValue - updatePointValue;
+                    var displayPoint = short.Parse(displayFormat.Substring(1, displayFormat.Length - 1));
+                    var dispToPointDif = displayPoint - updatePointValue;
 
                     var powDif = Math.Pow(10, Math.Abs(dispToPointDif));
                     var targetValue = new decimal(0);

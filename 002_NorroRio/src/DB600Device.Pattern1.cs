@@ -62,11 +62,11 @@ namespace NorroRio.ProjectARC.DB6Series
                 Caption = Resources.DB600Device_RowCaption_StepCount
             };
             result.Rows.Add(stepCountRow);
-            var pvop_startRow = new ConfigDataRow(result, "StartType")
+            var pvStartRow = new ConfigDataRow(result, "StartType")
             {
                 Caption = Resources.DB600Device_RowCaption_PVStart
             };
-            result.Rows.Add(pvop_startRow);
+            result.Rows.Add(pvStartRow);
             ConfigDataRow sv_startRow = new ConfigDataRow(result, "StartSV")
             {
                 Caption = Resources.DB600Device_RowCaption_StartSV
@@ -123,7 +123,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 DefaultValue = PatternType.PTN1
             };
 
-            result[pattern1Column2, pvop_startRow] = new ConfigDataCell<PVStartType>
+            result[pattern1Column2, pvStartRow] = new ConfigDataCell<PVStartType>
             (
                 49042,
                 this.AnalogReadWriteFunction,

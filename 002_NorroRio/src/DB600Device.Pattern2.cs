@@ -142,23 +142,23 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private ConfigDataProgramTable GetPattern2StepTable()
         {
-            var txt = new ConfigDataProgramTable(@"Pattern2Step");
-            var col1 = new ConfigDataColumn(txt, @"Header", true) { Width = Resources.DB600Device_Pattern2Step_Column1.ConvertTo<int>(), Caption = string.Format(Resources.DB600Device_RowCaption_PatternFormat, 2) };
-            txt.Cols.Add(col1);
+            var table = new ConfigDataProgramTable(@"Pattern2Step");
+            var col1 = new ConfigDataColumn(table, @"Header", true) { Width = Resources.DB600Device_Pattern2Step_Column1.ConvertTo<int>(), Caption = string.Format(Resources.DB600Device_RowCaption_PatternFormat, 2) };
+            table.Cols.Add(col1);
 
-            var row1 = new ConfigDataRow(txt, @"Header", true) { Caption = string.Empty };
-            txt.Rows.Add(row1);
-            var row2 = new ConfigDataRow(txt, @"SV") { Caption = @"SV" };
-            txt.Rows.Add(row2);
-            var row3 = new ConfigDataRow(txt, @"HourOrMinite") { Caption = Resources.DB600Device_RowCaption_Time_HourOfMinute };
-            txt.Rows.Add(row3);
-            var row4 = new ConfigDataRow(txt, @"MiniteOrSecond") { Caption = Resources.DB600Device_RowCaption_Time_MinuteOfSecond };
-            txt.Rows.Add(row4);
-            var row5 = new ConfigDataRow(txt, @"ExecuteParamNo") { Caption = Resources.DB600Device_RowCaption_Execution8ParameterNumber };
-            txt.Rows.Add(row5);
+            var row1 = new ConfigDataRow(table, @"Header", true) { Caption = string.Empty };
+            table.Rows.Add(row1);
+            var row2 = new ConfigDataRow(table, @"SV") { Caption = @"SV" };
+            table.Rows.Add(row2);
+            var row3 = new ConfigDataRow(table, @"HourOrMinite") { Caption = Resources.DB600Device_RowCaption_Time_HourOfMinute };
+            table.Rows.Add(row3);
+            var row4 = new ConfigDataRow(table, @"MiniteOrSecond") { Caption = Resources.DB600Device_RowCaption_Time_MinuteOfSecond };
+            table.Rows.Add(row4);
+            var row5 = new ConfigDataRow(table, @"ExecuteParamNo") { Caption = Resources.DB600Device_RowCaption_Execution8ParameterNumber };
+            table.Rows.Add(row5);
 
             //PatternNumber
-            txt[col1, row1] = new ConfigDataCell<PatternType>(49003, AnalogReadWriteFunction,
+            table[col1, row1] = new ConfigDataCell<PatternType>(49003, AnalogReadWriteFunction,
                 () => new Label { Text = PatternType.PTN2.GetDisplayName() },
                 r => true,
                 r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
@@ -166,16 +166,16 @@ namespace NorroRio.ProjectARC.DB6Series
             {
                 DefaultValue = PatternType.PTN2
             };
-            txt.PatternCell = txt[col1, row1];
+            table.PatternCell = table[col1, row1];
             //StepNumber
-            txt.StepCell = new ConfigDataCell<short>(49004, AnalogReadWriteFunction,
+            table.StepCell = new ConfigDataCell<short>(49004, AnalogReadWriteFunction,
                 () => new Label(),
                 r => true,
                 r => BitConverter.GetBytes((short)0),
                 r => 0)
             { DefaultValue = 0 };
 
-            return txt;
+            return table;
         }
 
         #endregion

@@ -129,10 +129,10 @@ namespace NorroRio.ProjectARC.DB6Series
                 if (this._programType == ProgramType.Enable)
                 {
                     var baseNode = rankNode.Nodes[nodeIndex] as ThreeTreeNode;
-                    var tableTypeNode = baseNode.Nodes[1] as ThreeTreeNode;
-                    var tableNode1 = baseNode.Nodes[2] as ThreeTreeNode;
-                    var tableNode2 = baseNode.Nodes[3] as ThreeTreeNode;
-                    var tableNode3 = baseNode.Nodes[4] as ThreeTreeNode;
+                    var pattern1Node = baseNode.Nodes[1] as ThreeTreeNode;
+                    var pattern2Node = baseNode.Nodes[2] as ThreeTreeNode;
+                    var pattern3Node = baseNode.Nodes[3] as ThreeTreeNode;
+                    var pattern4Node = baseNode.Nodes[4] as ThreeTreeNode;
 
                     #region 種別名1
 
@@ -155,7 +155,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                     if (!this._writeList[4])
                     {
-                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableTypeNode, 0, string.Empty, endFlag, 1, endFlag, (r) =>
+                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern1Node, 0, string.Empty, endFlag, 1, endFlag, (r) =>
                         {
                             return string.Format(Properties.Resources.DB600Device_Print_JoinFormat_10, r);
                         }, ConvertDetailToEmpty);
@@ -166,23 +166,23 @@ namespace NorroRio.ProjectARC.DB6Series
                         }
                     }
 
-                    int wl = 5;
+                    int pattern1WriteIndex = 5;
 
                     for (int colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        if (!this._writeList[wl])
+                        if (!this._writeList[pattern1WriteIndex])
                         {
-                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableTypeNode, 1, string.Empty, endFlag, colIndex, endFlag, (r) => r, ConvertDetailToEmpty);
+                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern1Node, 1, string.Empty, endFlag, colIndex, endFlag, (r) => r, ConvertDetailToEmpty);
 
                             if (endFlag)
                             {
                                 break;
                             }
 
-                            this._writeList[wl] = true;
+                            this._writeList[pattern1WriteIndex] = true;
                         }
 
-                        wl++;
+                        pattern1WriteIndex++;
                     }
 
                     #endregion (下限)入力値1
@@ -191,7 +191,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                     if (!this._writeList[17])
                     {
-                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableNode1, 0, string.Empty, endFlag, 1, endFlag, (r) =>
+                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern2Node, 0, string.Empty, endFlag, 1, endFlag, (r) =>
                         {
                             return string.Format(Properties.Resources.DB600Device_Print_JoinFormat_8, r);
                         }, ConvertDetailToEmpty);
@@ -202,23 +202,23 @@ namespace NorroRio.ProjectARC.DB6Series
                         }
                     }
 
-                    int wm = 18;
+                    int pattern2WriteIndex = 18;
 
                     for (int colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        if (!this._writeList[wm])
+                        if (!this._writeList[pattern2WriteIndex])
                         {
-                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableNode1, 1, string.Empty, endFlag, colIndex, endFlag, (r) => r, ConvertDetailToEmpty);
+                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern2Node, 1, string.Empty, endFlag, colIndex, endFlag, (r) => r, ConvertDetailToEmpty);
 
                             if (endFlag)
                             {
                                 break;
                             }
 
-                            this._writeList[wm] = true;
+                            this._writeList[pattern2WriteIndex] = true;
                         }
 
-                        wm++;
+                        pattern2WriteIndex++;
                     }
 
                     #endregion (上限)入力値1
@@ -227,7 +227,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                     if (!this._writeList[30])
                     {
-                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableNode2, 0, string.Empty, endFlag, 1, endFlag, (r) =>
+                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern3Node, 0, string.Empty, endFlag, 1, endFlag, (r) =>
                         {
                             return string.Format(Properties.Resources.DB600Device_Print_JoinFormat_6, r);
                         }, ConvertDetailToEmpty);
@@ -238,23 +238,23 @@ namespace NorroRio.ProjectARC.DB6Series
                         }
                     }
 
-                    int wn = 31;
+                    int pattern3WriteIndex = 31;
 
                     for (int colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        if (!this._writeList[wn])
+                        if (!this._writeList[pattern3WriteIndex])
                         {
-                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableNode2, 1, string.Empty, endFlag, colIndex, endFlag, (r) => r, ConvertDetailToEmpty);
+                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern3Node, 1, string.Empty, endFlag, colIndex, endFlag, (r) => r, ConvertDetailToEmpty);
 
                             if (endFlag)
                             {
                                 break;
                             }
 
-                            this._writeList[wn] = true;
+                            this._writeList[pattern3WriteIndex] = true;
                         }
 
-                        wn++;
+                        pattern3WriteIndex++;
                     }
 
                     #endregion (下限)入力値2
@@ -263,7 +263,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                     if (!this._writeList[43])
                     {
-                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableNode3, 0, string.Empty, endFlag, 1, endFlag, (r) =>
+                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern4Node, 0, string.Empty, endFlag, 1, endFlag, (r) =>
                         {
                             return string.Format(Properties.Resources.DB600Device_Print_JoinFormat_4, r);
                         }, ConvertDetailToEmpty);
@@ -274,24 +274,23 @@ namespace NorroRio.ProjectARC.DB6Series
                         }
                     }
 
-                    int wo = 44;
+                    int pattern4WriteIndex = 44;
 
                     for (int colIndex = 1; colIndex <= 12; colIndex++)
                     {
-                        if (!this._writeList[wo])
+                        if (!this._writeList[pattern4WriteIndex])
                         {
-                            int end = colIndex == 12 ? 1 : endFlag ? 1 : 0;
-                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, tableNode3, 1, string.Empty, endFlag, colIndex, end == 1, (r) => r, ConvertDetailToEmpty);
+                            endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, pattern4Node, 1, string.Empty, endFlag, colIndex, endFlag || (colIndex == 12), (r) => r, ConvertDetailToEmpty);
 
                             if (endFlag)
                             {
                                 break;
                             }
 
-                            this._writeList[wo] = true;
+                            this._writeList[pattern4WriteIndex] = true;
                         }
 
-                        wo++;
+                        pattern4WriteIndex++;
                     }
 
                     #endregion (上限)入力値2
@@ -303,25 +302,24 @@ namespace NorroRio.ProjectARC.DB6Series
 
                 #region MODE4 単位名・小数点桁数
 
-                int wp = 56;
+                int groupWriteIndex = 56;
 
                 for (int colIndex = 1; colIndex <= 8; colIndex++)
                 {
-                    if (!this._writeList[wp])
+                    if (!this._writeList[groupWriteIndex])
                     {
-                        var text1 = colIndex == 1 ? "MODE3" : string.Empty;
-                        int end = colIndex == 8 ? 1 : endFlag ? 1 : 0;
-                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, rankNode, nodeIndex, text1, endFlag, colIndex, end == 1, (r) => r, ConvertDetailToEmpty);
+                        var rowHeader = colIndex == 1 ? "MODE3" : string.Empty;
+                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, rankNode, nodeIndex, rowHeader, endFlag, colIndex, endFlag || (colIndex == 8), (r) => r, ConvertDetailToEmpty);
 
                         if (endFlag)
                         {
                             break;
                         }
 
-                        this._writeList[wp] = true;
+                        this._writeList[groupWriteIndex] = true;
                     }
 
-                    wp++;
+                    groupWriteIndex++;
                 }
 
                 nodeIndex++;
@@ -331,18 +329,18 @@ namespace NorroRio.ProjectARC.DB6Series
 
                 #region MODE5 演算式
 
-                int wq = 64;
-                var variableDataNode = rankNode.Nodes[nodeIndex] as ThreeTreeNode;
-                var variableCols = variableDataNode.Item as IConfigDataTable;
+                int eventWriteIndex = 64;
+                var eventNode = rankNode.Nodes[nodeIndex] as ThreeTreeNode;
+                var eventTable = eventNode.Item as IConfigDataTable;
 
                 for (int colIndex = 1; colIndex <= 4; colIndex++)
                 {
-                    if (!this._writeList[wq])
+                    if (!this._writeList[eventWriteIndex])
                     {
-                        var text1 = colIndex == 1 ? "MODE4" : string.Empty;
-                        string colName = variableCols != null ? variableCols.Cols[colIndex].Caption : string.Empty;
+                        var rowHeader = colIndex == 1 ? "MODE4" : string.Empty;
+                        string colName = eventTable != null ? eventTable.Cols[colIndex].Caption : string.Empty;
 
-                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, rankNode, nodeIndex, text1, endFlag, colIndex, endFlag || (colIndex == 4), (r) =>
+                        endFlag = this.PrintParameter(e, brush, font, penItem, textFormatLeft, rectangle, rankNode, nodeIndex, rowHeader, endFlag, colIndex, endFlag || (colIndex == 4), (r) =>
                         {
                             return string.Format(Properties.Resources.DB600Device_Print_JoinFormat_1, colName, r);
                         }, ConvertDetailToEmpty);
@@ -352,10 +350,10 @@ namespace NorroRio.ProjectARC.DB6Series
                             break;
                         }
 
-                        this._writeList[wq] = true;
+                        this._writeList[eventWriteIndex] = true;
                     }
 
-                    wq++;
+                    eventWriteIndex++;
                 }
 
                 nodeIndex++;
@@ -661,10 +659,10 @@ namespace NorroRio.ProjectARC.DB6Series
 
             if (!isEnd)
             {
-                var headerTitlePixcelWidth = headerTitle.Equals(Properties.Resources.DB600Device_Print_RowHeader1Name) ?
+                var headerFontSize = headerTitle.Equals(Properties.Resources.DB600Device_Print_RowHeader1Name) ?
                                             Properties.Resources.DB600Device_OrerationFontSize.ConvertTo<int>() :
                                             7;
-                var headerFont = new Font(Definition.DefaultFontFamily, (float)headerTitlePixcelWidth);
+                var headerFont = new Font(Definition.DefaultFontFamily, (float)headerFontSize);
                 e.Graphics.DrawString(headerTitle, headerFont, brush, this._leftBase - 7, this._currentTableTop, textFormat);
                 headerFont.Dispose();
 

@@ -23,9 +23,9 @@ namespace NorroRio.ProjectARC.DB6Series
                         foreach (var row in _executeParameterTable.Rows.List)
                             foreach (var col in _executeParameterTable.Cols.List)
                             {
-                                var conv = _executeParameterTable[col, row];
-                                if ((conv != null) && (0 <= conv.ReferenceCode))
-                                    ret.Add(conv);
+                                var cell = _executeParameterTable[col, row];
+                                if ((cell != null) && (0 <= cell.ReferenceCode))
+                                    ret.Add(cell);
                             }
 
                     return ret;

@@ -31,7 +31,7 @@ namespace NorroRio.ProjectARC.DB6Series
         private ConfigDataProgramTable _pattern3Table;
         private ConfigDataProgramTable _pattern4GenTable;
         private ConfigDataProgramTable _pattern4Table;
-        private ConfigDataTable _runnningParameterTable;
+        private ConfigDataTable _runningParameterTable;
         private ConfigDataTable _groupParameterTable;
         private ConfigDataTable _eventParameterTable;
         private ConfigDataTable _remoteParameterTable;
@@ -218,8 +218,8 @@ namespace NorroRio.ProjectARC.DB6Series
             
 
             tmpNodeChild = new ThreeTreeNode(Resources.DB600Device_TreeNode_RunningParameter);
-            this._runnningParameterTable = this.GetRunningParameterTable(); 
-            tmpNodeChild.Item = this._runnningParameterTable;
+            this._runningParameterTable = this.GetRunningParameterTable(); 
+            tmpNodeChild.Item = this._runningParameterTable;
             rootNode.Nodes.Add(tmpNodeChild);
 
             if (_programType == ProgramType.Enable)
@@ -422,12 +422,12 @@ namespace NorroRio.ProjectARC.DB6Series
                 model = Encoding.ASCII.GetString(recvCommand, 3, ASCIICount).Trim();
                 if (model.Length == ASCIICount && model.Length > 13 && this.ModelCode.Length > 13)
                 {
-                    String displayName1 = this.ModelCode.Substring(0, 12);
-                    String displayName2 = model.Substring(0, 12);
+                    String ownHead = this.ModelCode.Substring(0, 12);
+                    String otherHead = model.Substring(0, 12);
 
-                    String Alarm11 = this.ModelCode.Substring(13, 1);
-                    String Alarm12 = model.Substring(13, 1);
-                    if (displayName1.Equals(displayName2) && Alarm11.Equals(Alarm12))
+                    String ownPowerVoltage = this.ModelCode.Substring(13, 1);
+                    String otherPowerVoltage = model.Substring(13, 1);
+                    if (ownHead.Equals(otherHead) && ownPowerVoltage.Equals(otherPowerVoltage))
                     {
                         result = true;
                     }

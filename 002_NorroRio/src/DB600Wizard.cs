@@ -15,7 +15,7 @@ namespace NorroRio.ProjectARC.DB6Series
         {
             _editors = new List<Control>();
             DB600WizardControl wizard = new DB600WizardControl();
-            wizard.ValueChanged += new EventHandler( this.DB600WizardControl_ValueChecnged );
+            wizard.ValueChanged += new EventHandler( this.DB600WizardControl_ValueChanged );
             _editors.Add( wizard );
         }
 
@@ -97,7 +97,7 @@ namespace NorroRio.ProjectARC.DB6Series
             _editors.Clear();
         }
 
-        private void DB600WizardControl_ValueChecnged( object sender, EventArgs e )
+        private void DB600WizardControl_ValueChanged( object sender, EventArgs e )
         {
             if ( this.ValueChanged != null )
             {

@@ -376,12 +376,12 @@ namespace NorroRio.ProjectARC.DB6Series
             return result;
         }
 
-        private T? FindValue<T>(string modelCode, Func<T, string> converter) where T : struct
+        private T? FindValue<T>(string typeCode, Func<T, string> converter) where T : struct
         {
             T? result = null;
             foreach (T item in Enum.GetValues(typeof(T)))
             {
-                if (modelCode.Equals(converter.Invoke(item)))
+                if (typeCode.Equals(converter.Invoke(item)))
                 {
                     result = item;
                     break;
