@@ -97,7 +97,7 @@ namespace NorroRio.ProjectARC.DB6Series
                             r => ReverseCommand(BitConverter.GetBytes(r)),
                             r => BitConverter.ToInt16(ReverseCommand(r), 0))
                         {
-                            DefaultValue = (Int16)0,
+                            DefaultValue = 0,
                         };
 
                         // 分
@@ -109,7 +109,7 @@ namespace NorroRio.ProjectARC.DB6Series
                             r => ReverseCommand(BitConverter.GetBytes(r)),
                             r => BitConverter.ToInt16(ReverseCommand(r), 0))
                         {
-                            DefaultValue = (Int16)0,
+                            DefaultValue = 0,
                         };
 
                         if (table is ConfigDataProgramTable)
@@ -228,14 +228,14 @@ namespace NorroRio.ProjectARC.DB6Series
             var range = _rangeCell.Value.GetRange();
             ctl.Maximum = range.LimitMax;
             ctl.Minimum = range.LimitMin;
-            ctl.DecimalPlace = (Int32)range.DecimalPlaces;
+            ctl.DecimalPlace = range.DecimalPlaces;
 
             _rangeCell.ValueChanged += (sender, e) =>
                 {
                     var r = _rangeCell.Value.GetRange();
                     ctl.Maximum = r.LimitMax;
                     ctl.Minimum = r.LimitMin;
-                    ctl.DecimalPlace = (Int32)r.DecimalPlaces;
+                    ctl.DecimalPlace = r.DecimalPlaces;
                 };
 
             return ctl;

@@ -13,11 +13,11 @@ namespace NorroRio.ProjectARC.DB6Series
         #region 定数
 
         //構造記番(DB600/DB700共通)
-        private const int HorizontalLineAdjustValue = (int)3;   // 水平線調整用
-        private const int RowHeight = (int)16;                  // 行の高さ
-        private const int Header1Width = (int)40;               // 第1ヘッダーの幅
-        private const int Header2Width = (int)190;              // 第2ヘッダーの幅
-        private const int ValueWidth = (int)340;                // 設定値の幅
+        private const int HorizontalLineAdjustValue = 3;   // 水平線調整用
+        private const int RowHeight = 16;                  // 行の高さ
+        private const int Header1Width = 40;               // 第1ヘッダーの幅
+        private const int Header2Width = 190;              // 第2ヘッダーの幅
+        private const int ValueWidth = 340;                // 設定値の幅
 
         #endregion
 

@@ -26,7 +26,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     {
                         foreach (var col in _eventParameterTable.Cols.List)
                         {
-                            IConfigDataCell cell = _eventParameterTable[col, row] as IConfigDataCell;
+                            IConfigDataCell cell = _eventParameterTable[col, row];
 
                             if (cell != null && 0 <= cell.ReferenceCode)
                                 list.Add(cell);
@@ -40,7 +40,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     {
                         foreach (var col in _executeParameterTable.Cols.List)
                         {
-                            IConfigDataCell cell = _executeParameterTable[col, row] as IConfigDataCell;
+                            IConfigDataCell cell = _executeParameterTable[col, row];
 
                             if (cell != null && 0 <= cell.ReferenceCode)
                                 list.Add(cell);
@@ -54,7 +54,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     {
                         foreach (var col in _runningParameterTable.Cols.List)
                         {
-                            IConfigDataCell cell = _runningParameterTable[col, row] as IConfigDataCell;
+                            IConfigDataCell cell = _runningParameterTable[col, row];
 
                             if (cell != null && 0 <= cell.ReferenceCode)
                                 list.Add(cell);
@@ -68,7 +68,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     {
                         foreach (var col in _groupParameterTable.Cols.List)
                         {
-                            IConfigDataCell cell = _groupParameterTable[col, row] as IConfigDataCell;
+                            IConfigDataCell cell = _groupParameterTable[col, row];
 
                             if (cell != null && 0 <= cell.ReferenceCode)
                                 list.Add(cell);
@@ -82,7 +82,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     {
                         foreach (var col in _remoteParameterTable.Cols.List)
                         {
-                            IConfigDataCell cell = _remoteParameterTable[col, row] as IConfigDataCell;
+                            IConfigDataCell cell = _remoteParameterTable[col, row];
 
                             if (cell != null && 0 <= cell.ReferenceCode)
                                 list.Add(cell);
@@ -170,7 +170,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     , r => ReverseCommand(BitConverter.GetBytes(r.GetCode()))
                     , (byte[] r) =>
                     {
-                        return FindValue<RangeKind, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), type => (Int16)type.GetCode());
+                        return FindValue<RangeKind, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), type => type.GetCode());
                     }) { DefaultValue = RangeKind.K1, DataMap = EnumExtentions.GetEnumDataMap<RangeKind>(r => r.GetDisplayName()) };
                 table[ValueCol, RangeRow] = _rangeCell;
 
@@ -193,25 +193,25 @@ namespace NorroRio.ProjectARC.DB6Series
                 table[ValueCol, RangeSpanRow] = _rangeUpperLimitCell;
 
                 table[ValueCol, LinearScaleMinRow] = new ConfigDataCell<decimal>(40006, AnalogReadWriteFunction, GetSharedScaleValueEditer
-                    , r => ValidateScale(r, GetCellValue((decimal)(-19999), true), GetCellValue((decimal)30000, true)) && IsDirectVoltage
+                    , r => ValidateScale(r, GetCellValue(-19999, true), GetCellValue(30000, true)) && IsDirectVoltage
                 , r => ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true)))
-                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = (decimal)0, DisplayFormat = "F1" };
+                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = 0, DisplayFormat = "F1" };
 
                 table[ValueCol, LinearScaleMaxRow] = new ConfigDataCell<decimal>(40007, AnalogReadWriteFunction, GetSharedScaleValueEditer
-                    , r => ValidateScale(r, GetCellValue((decimal)(-19999), true), GetCellValue((decimal)30000, true)) && IsDirectVoltage
+                    , r => ValidateScale(r, GetCellValue(-19999, true), GetCellValue(30000, true)) && IsDirectVoltage
                 , r => ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true)))
-                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = (decimal)2000, DisplayFormat = "F1" };
+                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = 2000, DisplayFormat = "F1" };
 
                 _svLowerLimitCell = new ConfigDataCell<decimal>(40009, AnalogReadWriteFunction, GetSharedScaleValueEditer
-                    , r => ValidateScale(r, GetCellValue((decimal)(-19999), true), GetCellValue((decimal)30000, true)) && r <= _svUpperLimitCell.Value
+                    , r => ValidateScale(r, GetCellValue(-19999, true), GetCellValue(30000, true)) && r <= _svUpperLimitCell.Value
                 , r => ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true)))
-                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = (decimal)(-200), DisplayFormat = "F1" };
+                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = -200, DisplayFormat = "F1" };
                 table[ValueCol, SvLimitMinRow] = _svLowerLimitCell;
 
                 _svUpperLimitCell = new ConfigDataCell<decimal>(40010, AnalogReadWriteFunction, GetSharedScaleValueEditer
-                    , r => ValidateScale(r, GetCellValue((decimal)(-19999), true), GetCellValue((decimal)30000, true)) && _svLowerLimitCell.Value <= r
+                    , r => ValidateScale(r, GetCellValue(-19999, true), GetCellValue(30000, true)) && _svLowerLimitCell.Value <= r
                 , r => ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true)))
-                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = (decimal)(1370), DisplayFormat = "F1" };
+                , r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)) { DefaultValue = 1370, DisplayFormat = "F1" };
                 table[ValueCol, SvLimitMaxRow] = _svUpperLimitCell;
 
                 table[ValueCol, DigitalFilterRow] = new ConfigDataCell<decimal>(40012, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(2, 1, 99.9M, 0)
@@ -238,7 +238,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
                         var idx = 2;
                         if (value.HasValue && value.Value < 4)
-                            idx = (short)value.Value + 1;
+                            idx = value.Value + 1;
                         else if (value.HasValue)
                             idx = 4;
 

@@ -49,7 +49,7 @@ namespace NorroRio.ProjectARC.DB6Series
                 r => ValidateScale(r, new decimal(1), new decimal(180)) &&
                      (_adjustment1 == AdjustmentOutputType.OnOffPulse ||
                       _adjustment1 == AdjustmentOutputType.SSR), r => ReverseCommand(BitConverter.GetBytes((short) r)),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)) {DefaultValue = new decimal(30)};
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)) {DefaultValue = new decimal(30)};
 
             var zero = new ConfigDataRow(dt, "Zero", false)
             {
@@ -75,7 +75,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     ValidateScale(r, new decimal(-5), new decimal(104.9)) && _adjustment1 == AdjustmentOutputType.OnOffServo &&
                     ValidateScaleRelationNormal(r, (decimal) _feedBackSpanCell.GetValue()),
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10))
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10))
                 {
                     DefaultValue = new decimal(0), DisplayFormat = "F1"
                 };
@@ -84,14 +84,14 @@ namespace NorroRio.ProjectARC.DB6Series
                 () => GetNumericEditor<decimal>(3, 1, new decimal(105), new decimal(-4.9)), r =>
                     ValidateScale(r, new decimal(-4.9), new decimal(105)) && _adjustment1 == AdjustmentOutputType.OnOffServo,
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(100), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(100), DisplayFormat = "F1" };
             dt[column2, span] = _feedBackSpanCell;
             dt[column2, deadZone] = new ConfigDataCell<decimal>(40025, AnalogReadWriteFunction,
                 () => GetNumericEditor<decimal>(2, 1, new decimal(20), new decimal(1)), r =>
                     ValidateScale(r, new decimal(1), new decimal(20)) && _adjustment1 == AdjustmentOutputType.OnOffServo &&
                     ValidateScaleRelationNormal((decimal) _feedBackZeroCell.GetValue(), (decimal) _feedBackSpanCell.GetValue()),
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) {DefaultValue = new decimal(4), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) {DefaultValue = new decimal(4), DisplayFormat = "F1" };
 
             var outputDeadband = new ConfigDataRow(dt, "DeadZone", false)
             {
@@ -148,32 +148,32 @@ namespace NorroRio.ProjectARC.DB6Series
             dt[column2, pvError] = new ConfigDataCell<decimal>(40113, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(3, 1, new decimal(105), new decimal(-5)),
                 r => ValidateScale(r, new decimal(-5), new decimal(105)),
                 r => ReverseCommand(BitConverter.GetBytes((short)(r * new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(0), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(0), DisplayFormat = "F1" };
 
             dt[column2, outputPreset] = new ConfigDataCell<decimal>(40216, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(3, 1, new decimal(100), new decimal(-100)),
                 r => ValidateScale(r, new decimal(-100), new decimal(100)),
                 r => ReverseCommand(BitConverter.GetBytes((short)(r * new decimal(10)))),
-                r => (short)BitConverter.ToInt16(ReverseCommand(r), 0) / new decimal(10)) { DefaultValue = new decimal(50), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0) / new decimal(10)) { DefaultValue = new decimal(50), DisplayFormat = "F1" };
 
             dt[column2, manual] = new ConfigDataCell<decimal>(40707, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(3, 1, new decimal(105), new decimal(-5)),
                 r => ValidateScale(r, new decimal(-5), new decimal(105)),
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(0), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(0), DisplayFormat = "F1" };
 
             dt[column2, outputDeadband] = new ConfigDataCell<decimal>(40124, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(1, 1, new decimal(9.9), new decimal(0)),
                 r => ValidateScale(r, new decimal(0), new decimal(9.9)),
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(0), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(0), DisplayFormat = "F1" };
 
             dt[column2, limitMin] = new ConfigDataCell<decimal>(40211, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(3, 1, new decimal(-1), new decimal(-100)),
                 r => ValidateScale(r, new decimal(-100), new decimal(-1)),
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(-100), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(-100), DisplayFormat = "F1" };
 
             dt[column2, limitMax] = new ConfigDataCell<decimal>(40212, AnalogReadWriteFunction, () => GetNumericEditor<decimal>(3, 1, new decimal(100), new decimal(0.1)),
                 r => ValidateScale(r, new decimal(0.1), new decimal(100)),
                 r => ReverseCommand(BitConverter.GetBytes((short) (r*new decimal(10)))),
-                r => (short) BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(100), DisplayFormat = "F1" };
+                r => BitConverter.ToInt16(ReverseCommand(r), 0)/new decimal(10)) { DefaultValue = new decimal(100), DisplayFormat = "F1" };
 
             dt[column2, powerOn] = new ConfigDataCell<PowerOnAction>(40092, AnalogReadWriteFunction,
                 () => GetComboBox<PowerOnAction>(r => r.GetDisplayName()), r => true,

@@ -221,7 +221,7 @@ namespace NorroRio.ProjectARC.DB6Series
                  r => BitConverter.GetBytes((short)0),
                  r => 0)
             {
-                DefaultValue = (short)0
+                DefaultValue = 0
             };
 
             return table;

@@ -85,7 +85,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid4Event1Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
         }
 
         private Byte[] EncodePid4Event1Value(Decimal value)
@@ -105,7 +105,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid4Event2Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
         }
 
         private Byte[] EncodePid4Event2Value(Decimal value)
@@ -125,7 +125,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid4Event3Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
         }
 
         private Byte[] EncodePid4Event3Value(Decimal value)
@@ -145,7 +145,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid4Event4Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event4Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event4Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event4Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event4Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event4Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event4Cell.Value);
         }
 
         private Byte[] EncodePid4Event4Value(Decimal value)
@@ -280,7 +280,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid5Event1Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
         }
 
         private Byte[] EncodePid5Event1Value(Decimal value)
@@ -300,7 +300,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid5Event2Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
         }
 
         private Byte[] EncodePid5Event2Value(Decimal value)
@@ -320,7 +320,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid5Event3Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
         }
 
         private Byte[] EncodePid5Event3Value(Decimal value)
@@ -340,7 +340,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid5Event4Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event4Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event4Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event4Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event4Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event4Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event4Cell.Value);
         }
 
         private Byte[] EncodePid5Event4Value(Decimal value)
@@ -475,7 +475,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid6Event1Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
         }
 
         private Byte[] EncodePid6Event1Value(Decimal value)
@@ -495,7 +495,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid6Event2Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
         }
 
         private Byte[] EncodePid6Event2Value(Decimal value)
@@ -515,7 +515,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid6Event3Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
         }
 
         private Byte[] EncodePid6Event3Value(Decimal value)
@@ -535,7 +535,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid6Event4Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event4Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event4Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event4Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event4Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event4Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event4Cell.Value);
         }
 
         private Byte[] EncodePid6Event4Value(Decimal value)
@@ -670,7 +670,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid7Event1Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event1Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event1Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event1Cell.Value);
         }
 
         private Byte[] EncodePid7Event1Value(Decimal value)
@@ -690,7 +690,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid7Event2Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event2Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event2Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event2Cell.Value);
         }
 
         private Byte[] EncodePid7Event2Value(Decimal value)
@@ -710,7 +710,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         private Boolean ValidatePid7Event3Value(Decimal value)
         {
-            return ValidateScale(value, GetCellValue((Decimal)(-19999), GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue((Decimal)30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
+            return ValidateScale(value, GetCellValue(-19999, GetEventDecimalPlace(this._event3Cell.Value)), GetCellValue(30000, GetEventDecimalPlace(this._event3Cell.Value))) && !EventTypeExtention.IsStatusEvent(this._event3Cell.Value);
         }
 
         private Byte[] EncodePid7Event3Value(Decimal value)

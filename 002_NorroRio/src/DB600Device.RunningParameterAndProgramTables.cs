@@ -99,7 +99,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 				 (r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
 				 (r) => { return GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true); }
 			) {
-				DefaultValue = (decimal)0,
+				DefaultValue = 0,
 				DisplayFormat = "F1"
 			};
 			// DB600 変化率上昇幅
@@ -111,7 +111,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 				 (r) => { return ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))); },
 				 (r) => { return GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true); }
 			) {
-				DefaultValue = (decimal)0,
+				DefaultValue = 0,
 				DisplayFormat = "F1"
 			};
 			// DB600 SV変化レート時間単位
@@ -241,7 +241,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 					r => ReverseCommand(BitConverter.GetBytes(GetCommandValue(r, true))),
 					r => GetCellValue(BitConverter.ToInt16(ReverseCommand(r), 0), true)
 				) {
-					DefaultValue = (decimal)0,
+					DefaultValue = 0,
 					DisplayFormat = "F1"
 				};
 
@@ -299,7 +299,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 				 (r) => { return ReverseCommand(BitConverter.GetBytes(r)); },
 				 (r) => { return BitConverter.ToInt16(ReverseCommand(r), 0); }
 			) {
-				DefaultValue = (short)0
+				DefaultValue = 0
 			};
 
 			// DB600 実行時時間表示

@@ -79,55 +79,55 @@ namespace NorroRio.ProjectARC.DB6Series
             switch (rangeKind)
             {
                 case RangeKind.B:
-                    return (short)1;
+                    return 1;
                 case RangeKind.R:
-                    return (short)2;
+                    return 2;
                 case RangeKind.S:
-                    return (short)3;
+                    return 3;
                 case RangeKind.N:
-                    return (short)4;
+                    return 4;
                 case RangeKind.K1:
-                    return (short)5;
+                    return 5;
                 case RangeKind.K2:
-                    return (short)6;
+                    return 6;
                 case RangeKind.E:
-                    return (short)7;
+                    return 7;
                 case RangeKind.J:
-                    return (short)8;
+                    return 8;
                 case RangeKind.T:
-                    return (short)9;
+                    return 9;
                 case RangeKind.U:
-                    return (short)10;
+                    return 10;
                 case RangeKind.L:
-                    return (short)11;
+                    return 11;
                 case RangeKind.WRe5_Wre26:
-                    return (short)12;
+                    return 12;
                 case RangeKind.W_WRe26:
-                    return (short)13;
+                    return 13;
                 case RangeKind.Platinel2:
-                    return (short)14;
+                    return 14;
                 case RangeKind.PtRh40_PtRh20:
-                    return (short)15;
+                    return 15;
                 case RangeKind.Au_Pt:
-                    return (short)16;
+                    return 16;
                 case RangeKind.DC20mV:
-                    return (short)17;
+                    return 17;
                 case RangeKind.DC100mV:
-                    return (short)18;
+                    return 18;
                 case RangeKind.DC5V:
-                    return (short)19;
+                    return 19;
                 case RangeKind.DC10V:
-                    return (short)20;
+                    return 20;
                 case RangeKind.PT100ohm1:
-                    return (short)22;
+                    return 22;
                 case RangeKind.PT100ohm2:
-                    return (short)23;
+                    return 23;
                 case RangeKind.JPt100ohm1:
-                    return (short)24;
+                    return 24;
                 case RangeKind.JPt100ohm2:
-                    return (short)25;
+                    return 25;
                 case RangeKind.Pt50ohm:
-                    return (short)26;
+                    return 26;
                 default:
                     throw new InvalidEnumArgumentException(
                         "rangeKind",
@@ -141,132 +141,132 @@ namespace NorroRio.ProjectARC.DB6Series
             switch (rangeKind)
             {
                 //TC
-                case NorroRio.ProjectARC.DB6Series.RangeKind.B:
+                case RangeKind.B:
                     return new Range(0, 1820, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.R:
+                case RangeKind.R:
                     return new Range(0, 1760, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.S:
+                case RangeKind.S:
                     return new Range(0, 1760, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.N:
+                case RangeKind.N:
                     return new Range(0, 1130, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.K1:
+                case RangeKind.K1:
                     return new Range(-200, 1370, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.K2:
+                case RangeKind.K2:
                     return new Range(-200, 500, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.E:
+                case RangeKind.E:
                     return new Range(-200, 900, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.J:
+                case RangeKind.J:
                     return new Range(-200, 1200, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.T:
+                case RangeKind.T:
                     return new Range(-200, 400, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.U:
+                case RangeKind.U:
                     return new Range(-200, 400, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.L:
+                case RangeKind.L:
                     return new Range(-200, 900, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.WRe5_Wre26:
+                case RangeKind.WRe5_Wre26:
                     return new Range(0, 2310, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.W_WRe26:
+                case RangeKind.W_WRe26:
                     return new Range(0, 2310, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.Platinel2:
+                case RangeKind.Platinel2:
                     return new Range(0, 1390, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.PtRh40_PtRh20:
+                case RangeKind.PtRh40_PtRh20:
                     return new Range(0, 1880, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.Au_Pt:
+                case RangeKind.Au_Pt:
                     return new Range(0, 1000, 1, 1, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.DC20mV:
+                case RangeKind.DC20mV:
                     return new Range(-20, 20,
                                 0, 4, 0)
                     {
                         DecimalPlaces = 2,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.DC100mV:
+                case RangeKind.DC100mV:
                     return new Range(-100, 100,
                                 0, 4, 0)
                     {
                         DecimalPlaces = 1,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.DC5V:
+                case RangeKind.DC5V:
                     return new Range(-5, 5,
                                 0, 4, 0)
                     {
                         DecimalPlaces = 3,
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.DC10V:
+                case RangeKind.DC10V:
                     return new Range(-10, 10,
                                 0, 4, 0)
                     {
                         DecimalPlaces = 3,
                     };
                 //RT
-                case NorroRio.ProjectARC.DB6Series.RangeKind.PT100ohm1:
+                case RangeKind.PT100ohm1:
                     return new Range(-200, 850, 1, 1, 0)
                     {
                         DecimalPlaces = 1
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.PT100ohm2:
+                case RangeKind.PT100ohm2:
                     return new Range(-200, 200, 1, 1, 0)
                     {
                         DecimalPlaces = 1
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.JPt100ohm1:
+                case RangeKind.JPt100ohm1:
                     return new Range(-200, 649, 1, 1, 0)
                     {
                         DecimalPlaces = 1
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.JPt100ohm2:
+                case RangeKind.JPt100ohm2:
                     return new Range(-200, 200, 1, 1, 0)
                     {
                         DecimalPlaces = 1
                     };
-                case NorroRio.ProjectARC.DB6Series.RangeKind.Pt50ohm:
+                case RangeKind.Pt50ohm:
                     return new Range(-200, 649, 1, 1, 0)
                     {
                         DecimalPlaces = 1
