@@ -47,7 +47,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
             if (_algorithm.IsUpVersion())
             {
-                var protocolR = new ConfigDataRow(table, "Protocol") { Caption = Resources.DB600Device_RowCaption_Protocol, AllowEditing = false }; ;
+                var protocolR = new ConfigDataRow(table, "Protocol") { Caption = Resources.DB600Device_RowCaption_Protocol, AllowEditing = false };
                 table.Rows.Add(protocolR);
 
                 var functionR = new ConfigDataRow(table, "Function", false) { Caption = Resources.DB600Device_RowCaption_Function, AllowEditing = false };

@@ -72,13 +72,13 @@ namespace NorroRio.ProjectARC.DB6Series
         {
             var ctl = new NumericCellEditor(typeof(decimal), 5, _svPointCell.Value, false);
             ctl.ValidateAction = ValidateRangeAction.Overwrite;
-            ctl.Maximum = GetCellValue(30000, ctl.DecimalPlace); ;
+            ctl.Maximum = GetCellValue(30000, ctl.DecimalPlace);
             ctl.Minimum = 0;
 
             _svPointCell.ValueChanged += (sender, e) =>
             {
                 ctl.DecimalPlace = _svPointCell.Value;
-                ctl.Maximum = GetCellValue(30000, ctl.DecimalPlace); ;
+                ctl.Maximum = GetCellValue(30000, ctl.DecimalPlace);
                 ctl.Minimum = 0;
             };
             return ctl;
@@ -363,12 +363,12 @@ namespace NorroRio.ProjectARC.DB6Series
 
             var isEventoutAll = _eventout == EventOutputType.All;
             var hasAddInput = _commInterfaceType == CommInterfaceType.DI15;
-            hasAddInput = hasAddInput ? hasAddInput : _commInterfaceType == CommInterfaceType.Serial422_Input5;
-            hasAddInput = hasAddInput ? hasAddInput : _commInterfaceType == CommInterfaceType.Serial485_Input5;
-            hasAddInput = hasAddInput ? hasAddInput : _remoteInputType == RemoteInputType.Input2;
-            hasAddInput = hasAddInput ? hasAddInput : _remoteInputType == RemoteInputType.Signal0_10V_Input2;
-            hasAddInput = hasAddInput ? hasAddInput : _remoteInputType == RemoteInputType.Signal0_1V_Input2;
-            hasAddInput = hasAddInput ? hasAddInput : _remoteInputType == RemoteInputType.Signal4_20mA_Input2;
+            hasAddInput = hasAddInput || _commInterfaceType == CommInterfaceType.Serial422_Input5;
+            hasAddInput = hasAddInput || _commInterfaceType == CommInterfaceType.Serial485_Input5;
+            hasAddInput = hasAddInput || _remoteInputType == RemoteInputType.Input2;
+            hasAddInput = hasAddInput || _remoteInputType == RemoteInputType.Signal0_10V_Input2;
+            hasAddInput = hasAddInput || _remoteInputType == RemoteInputType.Signal0_1V_Input2;
+            hasAddInput = hasAddInput || _remoteInputType == RemoteInputType.Signal4_20mA_Input2;
             var hasStep = _programType == ProgramType.Enable;
 
             foreach (EventType t in EventTypeExtention.GetEventTypes(isEx))

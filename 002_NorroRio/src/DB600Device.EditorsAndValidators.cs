@@ -297,7 +297,6 @@ namespace NorroRio.ProjectARC.DB6Series
 
             _rangeCell.ValueChanged += (sender, e) =>
                 {
-                    var r = _rangeCell.Value.GetRange();
                     ctl.Maximum = _rangeUpperLimitCell.Value;
                     ctl.Minimum = _rangeLowerLimitCell.Value;
                 };

@@ -116,7 +116,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
             #endregion
 
             #region "セル設定_通信/通信2 出力2"
@@ -170,7 +170,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
             #endregion
 
             #region "セル設定_通信/通信2 出力3"
@@ -227,7 +227,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
             #endregion
 
             #region "セル設定_通信/通信2 出力4"
@@ -280,7 +280,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
             #endregion
 
             #region "セル設定_通信インターフェースに拡張I/ORコード出力"
@@ -311,7 +311,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
 
             eventTable[eventCol, event6Row] = new ConfigDataCell<EventType>(
                     40086,
@@ -336,7 +336,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
 
             eventTable[eventCol, event7Row] = new ConfigDataCell<EventType>(
                     40087,
@@ -361,7 +361,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
 
             eventTable[eventCol, event8Row] = new ConfigDataCell<EventType>(
                     40088,
@@ -386,7 +386,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
 
             eventTable[eventCol, event9Row] = new ConfigDataCell<EventType>(
                     40089,
@@ -411,7 +411,7 @@ namespace NorroRio.ProjectARC.DB6Series
                     r => ReverseCommand(BitConverter.GetBytes(r.GetCode())),
                     r => this.FindValue<OutputPhaseType, Int16>(BitConverter.ToInt16(ReverseCommand(r), 0), conv => conv.GetCode())
                 )
-            { DefaultValue = (OutputPhaseType)0, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
+            { DefaultValue = OutputPhaseType.NORMAL, DataMap = EnumExtentions.GetEnumDataMap<OutputPhaseType>(r => r.GetDisplayName()) };
             #endregion
 
             #region "イベント処理"

@@ -34,7 +34,7 @@ namespace NorroRio.ProjectARC.DB6Series {
 
             if (_commInterfaceType == CommInterfaceType.DI15 || _commInterfaceType == CommInterfaceType.Serial422_Input5 || _commInterfaceType == CommInterfaceType.Serial485_Input5) {
                 if (_modelSize == ModelSizeType.Size_3) {
-                    cdr = new ConfigDataRow(cdt, $"SignalNo.{1}", false) {
+                    cdr = new ConfigDataRow(cdt, "SignalNo.1", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 1)
                     };
                     cdt.Rows.Add(cdr);
@@ -51,27 +51,27 @@ namespace NorroRio.ProjectARC.DB6Series {
                     this._externalSignalList.Add((ConfigDataCell<ExternalSignalType>)cdt[cdc, cdr]);
                 }
                 else {
-                    var cdrA = new ConfigDataRow(cdt, $"SignalNo.{1}", false) {
+                    var cdrA = new ConfigDataRow(cdt, "SignalNo.1", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 1)
                     };
                     cdt.Rows.Add(cdrA);
 
-                    var cdrB = new ConfigDataRow(cdt, $"SignalNo.{2}", false) {
+                    var cdrB = new ConfigDataRow(cdt, "SignalNo.2", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 2)
                     };
                     cdt.Rows.Add(cdrB);
 
-                    var cdrC = new ConfigDataRow(cdt, $"SignalNo.{3}", false) {
+                    var cdrC = new ConfigDataRow(cdt, "SignalNo.3", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 3)
                     };
                     cdt.Rows.Add(cdrC);
 
-                    var cdrD = new ConfigDataRow(cdt, $"SignalNo.{4}", false) {
+                    var cdrD = new ConfigDataRow(cdt, "SignalNo.4", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 4)
                     };
                     cdt.Rows.Add(cdrD);
 
-                    var cdrE = new ConfigDataRow(cdt, $"SignalNo.{5}", false) {
+                    var cdrE = new ConfigDataRow(cdt, "SignalNo.5", false) {
                         Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 5)
                     };
                     cdt.Rows.Add(cdrE);
@@ -130,10 +130,10 @@ namespace NorroRio.ProjectARC.DB6Series {
             }
             if (_remoteInputType == RemoteInputType.Input2 || _remoteInputType == RemoteInputType.Signal0_10V_Input2 ||
                 _remoteInputType == RemoteInputType.Signal0_1V_Input2 || _remoteInputType == RemoteInputType.Signal4_20mA_Input2) {
-                    var cdrF = new ConfigDataRow(cdt, $"SignalNo.{6}", false) { Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 6) };
+                    var cdrF = new ConfigDataRow(cdt, "SignalNo.6", false) { Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 6) };
                     cdt.Rows.Add(cdrF);
 
-                    var cdrG = new ConfigDataRow(cdt, $"SignalNo.{7}", false) { Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 7) };
+                    var cdrG = new ConfigDataRow(cdt, "SignalNo.7", false) { Caption = string.Format(Properties.Resources.DB600Device_RowCaption_DINumberFormat, 7) };
                     cdt.Rows.Add(cdrG);
 
                     cdt[cdc, cdrF] = new ConfigDataCell<ExternalSignalType>(48006,

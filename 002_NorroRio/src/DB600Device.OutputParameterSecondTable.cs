@@ -251,8 +251,8 @@ namespace NorroRio.ProjectARC.DB6Series
                 DisplayFormat = "F1",
             };
             table[valueCol, splitReverseRow] = new ConfigDataCell<decimal>(40122, AnalogReadWriteFunction,
-                () => GetNumericEditor<decimal>(3, 1, 100, Header1Width),
-                e => ValidateScale(e, Header1Width, 100) && _adjustment2 != AdjustmentOutputType.Non && IsSplitControl,
+                () => GetNumericEditor<decimal>(3, 1, 100, 40),
+                e => ValidateScale(e, 40, 100) && _adjustment2 != AdjustmentOutputType.Non && IsSplitControl,
                 e => ReverseCommand(BitConverter.GetBytes((short)(e * 10))),
                 e => BitConverter.ToInt16(ReverseCommand(e), 0) / 10m)
             {

@@ -512,10 +512,10 @@ namespace NorroRio.ProjectARC.DB6Series
 
                 #endregion
 
-                e.Graphics.DrawLine(penItem, _verticalLineBase, rectangle.Top - 3, _verticalLineBase, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, _verticalLineBase + Header1Width, rectangle.Top - 3, _verticalLineBase + Header1Width, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, _verticalLineBase + Header2Width, rectangle.Top - 3, _verticalLineBase + Header2Width, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, _verticalLineBase + ValueWidth, rectangle.Top - 3, _verticalLineBase + ValueWidth, this._currentTableTop - 3);
+                e.Graphics.DrawLine(penItem, _verticalLineBase, rectangle.Top - HorizontalLineAdjustValue, _verticalLineBase, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, _verticalLineBase + Header1Width, rectangle.Top - HorizontalLineAdjustValue, _verticalLineBase + Header1Width, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, _verticalLineBase + Header2Width, rectangle.Top - HorizontalLineAdjustValue, _verticalLineBase + Header2Width, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, _verticalLineBase + ValueWidth, rectangle.Top - HorizontalLineAdjustValue, _verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
 
                 if (_printColumnCount <= 2)
                 {
@@ -590,11 +590,11 @@ namespace NorroRio.ProjectARC.DB6Series
 
             if (printColumnCount > 1)
             {
-                e.Graphics.DrawLine(penItem, this._verticalLineBase, rectangle.Top - 3, this._verticalLineBase, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, this._verticalLineBase + Header1Width, rectangle.Top - 3, this._verticalLineBase + Header1Width, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, this._verticalLineBase + Header2Width, rectangle.Top - 3, this._verticalLineBase + Header2Width, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, this._verticalLineBase + ValueWidth, rectangle.Top - 3, this._verticalLineBase + ValueWidth, this._currentTableTop - 3);
-                e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - 3, this._verticalLineBase + ValueWidth, this._currentTableTop - 3);
+                e.Graphics.DrawLine(penItem, this._verticalLineBase, rectangle.Top - HorizontalLineAdjustValue, this._verticalLineBase, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, this._verticalLineBase + Header1Width, rectangle.Top - HorizontalLineAdjustValue, this._verticalLineBase + Header1Width, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, this._verticalLineBase + Header2Width, rectangle.Top - HorizontalLineAdjustValue, this._verticalLineBase + Header2Width, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, this._verticalLineBase + ValueWidth, rectangle.Top - HorizontalLineAdjustValue, this._verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
+                e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - HorizontalLineAdjustValue, this._verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
 
                 var message = Properties.Resources.DB600Device_Print_RemarksMessage;
                 e.Graphics.FillRectangle(Brushes.LightGray, this._verticalLineBase + 0.5f, this._currentTableTop + 0.5f, 50f, RowHeight - 0.5f);
@@ -606,9 +606,9 @@ namespace NorroRio.ProjectARC.DB6Series
             this._verticalLineBase = this._leftBase - 7;
 
             this._currentTableTop = rectangle.Top;
-            e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - 3, this._verticalLineBase + ValueWidth, this._currentTableTop - 3);
+            e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - HorizontalLineAdjustValue, this._verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
 
-            e.Graphics.FillRectangle(Brushes.Gray, this._verticalLineBase + 0.5f, this._currentTableTop - 3 + 0.5f, ValueWidth - 0.5f, RowHeight - 0.5f);
+            e.Graphics.FillRectangle(Brushes.Gray, this._verticalLineBase + 0.5f, this._currentTableTop - HorizontalLineAdjustValue + 0.5f, ValueWidth - 0.5f, RowHeight - 0.5f);
             int adjustmentCount = Properties.Resources.DB600Device_HeaderPrintAdjustmentCount.ConvertTo<int>();
 
             e.Graphics.DrawString(Properties.Resources.DB600Device_Print_ColumnHeader1Name, font, brush, this._leftBase - adjustmentCount, this._currentTableTop, textFormat);
@@ -616,7 +616,7 @@ namespace NorroRio.ProjectARC.DB6Series
             e.Graphics.DrawString(Properties.Resources.DB600Device_Print_ColumnHeader3Name, font, brush, this._leftBase + Header2Width + 45, this._currentTableTop, textFormat);
 
             this._currentTableTop += RowHeight;
-            e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - 3, this._verticalLineBase + ValueWidth, this._currentTableTop - 3);
+            e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - HorizontalLineAdjustValue, this._verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
         }
 
         /// <summary>
@@ -672,8 +672,8 @@ namespace NorroRio.ProjectARC.DB6Series
                     {
                         if (this.IsDefaultCellValue(table, rowIndex, columnIndex))
                         {
-                            e.Graphics.FillRectangle(Brushes.LightGray, this._verticalLineBase + Header1Width + 0.5f, this._currentTableTop - 3 + 0.5f, 149.5f, RowHeight - 0.5f);
-                            e.Graphics.FillRectangle(Brushes.LightGray, this._verticalLineBase + Header2Width + 0.5f, this._currentTableTop - 3 + 0.5f, 149.5f, RowHeight - 0.5f);
+                            e.Graphics.FillRectangle(Brushes.LightGray, this._verticalLineBase + Header1Width + 0.5f, this._currentTableTop - HorizontalLineAdjustValue + 0.5f, 149.5f, RowHeight - 0.5f);
+                            e.Graphics.FillRectangle(Brushes.LightGray, this._verticalLineBase + Header2Width + 0.5f, this._currentTableTop - HorizontalLineAdjustValue + 0.5f, 149.5f, RowHeight - 0.5f);
                         }
 
                         // パラメータ名を印刷する
@@ -683,7 +683,7 @@ namespace NorroRio.ProjectARC.DB6Series
                         e.Graphics.DrawString(valueConverter(GetCellValueText(table, rowIndex, columnIndex)), font, brush, this._leftBase + Header2Width, this._currentTableTop, textFormat);
 
                         this._currentTableTop += RowHeight;
-                        e.Graphics.DrawLine(penItem, this._verticalLineBase + Header1Width, this._currentTableTop - 3, this._verticalLineBase + ValueWidth, this._currentTableTop - 3);
+                        e.Graphics.DrawLine(penItem, this._verticalLineBase + Header1Width, this._currentTableTop - HorizontalLineAdjustValue, this._verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
                     }
 
                     rowIndex++;
@@ -692,7 +692,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
             if (isWriteEndLine)
             {
-                e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - 3, this._verticalLineBase + ValueWidth, this._currentTableTop - 3);
+                e.Graphics.DrawLine(penItem, this._verticalLineBase, this._currentTableTop - HorizontalLineAdjustValue, this._verticalLineBase + ValueWidth, this._currentTableTop - HorizontalLineAdjustValue);
             }
 
             return isEnd;

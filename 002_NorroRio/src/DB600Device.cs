@@ -175,7 +175,7 @@ namespace NorroRio.ProjectARC.DB6Series
 
         public Boolean CanParameterConfig
         {
-            get { return this != null; }
+            get { return true; }
         }
 
         public Boolean HasWebSite
