@@ -36,22 +36,22 @@ namespace NorroRio.ProjectARC.DB6Series
         private ConfigDataCell<decimal> _output2LimitMinCell = null;               // 分割出力2下限値の位置情報
         private ConfigDataCell<decimal> _output2LimitMaxCell = null;               // 分割出力2上限値の位置情報
         private ConfigDataCell<TransmissionType> _transmissionTypeCell;            // 伝送出力アウト種類
-        private ConfigDataCell<decimal> _outputLimi1MaxCell;                       // 伝送出力アウト上限値
-        private ConfigDataCell<decimal> _outputLimi1MinCell;                       // 伝送出力アウト下限値
-        private ConfigDataCell<decimal> _outputLimi2MaxCell;                       // アラーム出力１設定値
-        private ConfigDataCell<decimal> _outputLimi2MinCell;                       // アラーム出力２設定値
-        private ConfigDataCell<decimal> _outputLimi3MaxCell;                       // アラーム出力３設定値
-        private ConfigDataCell<decimal> _outputLimi3MinCell;                       // アラーム出力４設定値
-        private ConfigDataCell<decimal> _outputLimi4MaxCell;                       // アラーム出力１上限設定値
-        private ConfigDataCell<decimal> _outputLimi4MinCell;                       // アラーム出力２上限設定値
-        private ConfigDataCell<decimal> _outputLimi5MaxCell;                       // アラーム出力３上限設定値
-        private ConfigDataCell<decimal> _outputLimi5MinCell;                       // アラーム出力４上限設定値
-        private ConfigDataCell<decimal> _outputLimi6MaxCell;                       // アラーム出力１下限設定値
-        private ConfigDataCell<decimal> _outputLimi6MinCell;                       // アラーム出力２下限設定値
-        private ConfigDataCell<decimal> _outputLimi7MaxCell;                       // アラーム出力３下限設定値
-        private ConfigDataCell<decimal> _outputLimi7MinCell;                       // アラーム出力４下限設定値
-        private ConfigDataCell<decimal> _outputLimi8MaxCell;                       // アラーム出力１振幅設定値
-        private ConfigDataCell<decimal> _outputLimi8MinCell;                       // アラーム出力２振幅設定値
+        private ConfigDataCell<decimal> _outputLimi1MaxCell;                       // グループNo.1 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi1MinCell;                       // グループNo.1 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi2MaxCell;                       // グループNo.2 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi2MinCell;                       // グループNo.2 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi3MaxCell;                       // グループNo.3 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi3MinCell;                       // グループNo.3 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi4MaxCell;                       // グループNo.4 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi4MinCell;                       // グループNo.4 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi5MaxCell;                       // グループNo.5 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi5MinCell;                       // グループNo.5 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi6MaxCell;                       // グループNo.6 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi6MinCell;                       // グループNo.6 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi7MaxCell;                       // グループNo.7 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi7MinCell;                       // グループNo.7 出力リミッタ下限値
+        private ConfigDataCell<decimal> _outputLimi8MaxCell;                       // グループNo.8 出力リミッタ上限値
+        private ConfigDataCell<decimal> _outputLimi8MinCell;                       // グループNo.8 出力リミッタ下限値
         private ConfigDataCell<decimal> _feedBackZeroCell;                         // フィードバック入力設定(ZERO)
         private ConfigDataCell<decimal> _feedBackSpanCell;                         // フィードバック入力設定(SPAN)
         private ConfigDataCell<EventType> _event1Cell;                             // イベントスイッチ1入力(共通)
